@@ -1,5 +1,5 @@
-// Stand-in for ServiceStack.DataAnnotations: the request DTOs import the namespace; a member
-// marked [Ignore] is left out of what the client sends.
+// Stand-in for the ServiceStack.DataAnnotations namespace, which the request DTOs import; it
+// holds the one attribute type that the namespace needs to exist.
 namespace ServiceStack.DataAnnotations
 {
     using System;
