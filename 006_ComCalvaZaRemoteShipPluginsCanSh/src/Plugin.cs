@@ -344,7 +344,7 @@ namespace Com.CalvaZa.RemoteShip.Plugins.CanShipPlus {
                 csvReader.Configuration.HasHeaderRecord = false;
                 // Rows that fail to convert are dropped instead of stopping the read, so a bad
                 // order id loses that line quietly.
-                csvReader.Configuration.IgnoreReadingExceptions = true;
+                csvReader.Configuration.ReadingExceptionOccurred = ex => { };
                 
                 var records = csvReader.GetRecords<Shipment>();
 

@@ -19,7 +19,7 @@ namespace Com.CalvaZa.RemoteShip.Plugins.CanShipPlus {
     /*
      Class Maping manifest columns to Shipment class properties.
      */
-    public class ShipmentMap : CsvClassMap<Shipment> {
+    public class ShipmentMap : ClassMap<Shipment> {
         public ShipmentMap() {
             // Column positions are zero based, so index 11 is the twelfth manifest field.
             Map(m => m.OrderId).Index(11);

@@ -252,7 +252,7 @@ namespace Com.CalvaZa.RemoteShip.Plugins.TalbeVan
 
             switch (cell.CellType)
             {
-                case CellType.NUMERIC:
+                case CellType.Numeric:
                     if (DateUtil.IsCellDateFormatted(cell))
                     {
                         // A date-formatted cell becomes text in the current culture's format. That

@@ -364,7 +364,7 @@ namespace Com.CalvaZa.RemoteShip.Plugins.BrideTor
 
             switch (cell.CellType)
             {
-                case CellType.NUMERIC:
+                case CellType.Numeric:
                     // Date-formatted numeric cells come back through DateTime.ToString, so
                     // DateTime.Parse above reads them with the same culture. Plain numbers give
                     // the order id as text, such as "1234".
@@ -441,7 +441,16 @@ namespace Com.CalvaZa.RemoteShip.Plugins.BrideTor
             }
 
 
-            Process.Start("http://" + domain + "/" + baseFolder + "/THInvoice.aspx?Id=" + ids);
+            string url = "http://" + domain + "/" + baseFolder + "/THInvoice.aspx?Id=" + ids;
+            try
+            {
+                Process.Start(url);
+            }
+            catch (System.ComponentModel.Win32Exception ex)
+            {
+                // No browser could be started (e.g. under Mono without one): give the user the address.
+                host.ShowWarningMessage("Could not open " + url + "\r\n" + ex.Message, "Print TH Invoice");
+            }
         }
 
         /// <summary>

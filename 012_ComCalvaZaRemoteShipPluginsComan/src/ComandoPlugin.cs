@@ -467,7 +467,7 @@ namespace Com.CalvaZa.RemoteShip.Plugins.Comando
                 var csvReader = new CsvReader(textReader);
                 csvReader.Configuration.RegisterClassMap<ShipmentMap>();
                 csvReader.Configuration.HasHeaderRecord = false;
-                csvReader.Configuration.IgnoreReadingExceptions = true;
+                csvReader.Configuration.ReadingExceptionOccurred = ex => { };
                 IEnumerable<Shipment> records = csvReader.GetRecords<Shipment>();
                 if (records != null)
                 {
@@ -503,7 +503,7 @@ namespace Com.CalvaZa.RemoteShip.Plugins.Comando
     }
 
 
-    public class ShipmentMap : CsvClassMap<Shipment>
+    public class ShipmentMap : ClassMap<Shipment>
     {
         public ShipmentMap()
         {

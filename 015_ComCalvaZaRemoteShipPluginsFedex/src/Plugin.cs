@@ -381,7 +381,8 @@ namespace Com.CalvaZa.RemoteShip.Plugins.Fedex.ShipManager
             {
                 CsvReader csv = new CsvReader(reader);
                 csv.Configuration.RegisterClassMap<ShipmentMap>();
-                csv.Configuration.IsHeaderCaseSensitive = false;
+                csv.Configuration.PrepareHeaderForMatch = h => h.ToLower();
+                csv.Configuration.HeaderValidated = null;
                 var records = csv.GetRecords<Shipment>();
 
                 if (records != null)

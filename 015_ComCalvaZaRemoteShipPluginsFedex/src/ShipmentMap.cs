@@ -6,7 +6,7 @@ namespace Com.CalvaZa.RemoteShip.Plugins.Fedex.ShipManager {
     /// Binds carrier CSV columns to Shipment by position, so column order in the export must not
     /// change.
     /// </summary>
-    public class ShipmentMap : CsvClassMap<Shipment> {
+    public class ShipmentMap : ClassMap<Shipment> {
 
         public ShipmentMap() {
 

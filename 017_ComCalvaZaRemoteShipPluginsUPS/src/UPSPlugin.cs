@@ -200,7 +200,7 @@ namespace Com.CalvaZa.RemoteShip.Plugins.UPS
                 writer = new StreamWriter(fs, Encoding.ASCII);
 
                 // create log file if not exist/ open
-                String logFilePath = Application.StartupPath + "\\Logs\\";
+                String logFilePath = Path.Combine(Application.StartupPath, "Logs") + Path.DirectorySeparatorChar;
                 if (!Directory.Exists(logFilePath))
                 {
                     Directory.CreateDirectory(logFilePath);
@@ -241,7 +241,7 @@ namespace Com.CalvaZa.RemoteShip.Plugins.UPS
                         );
 
                     logwriter.WriteLine(
-                        DateTime.Now.ToString("yyyyMMddhhmmss") + ",\"" +
+                        DateTime.Now.ToString("yyyyMMddhhmmss") + "," +
                         order.Id + ",\"" +
                         String.Format(myCulture, "{0:g}", order.Date) + "\",\"" +
                         order.ShippingName + "\",\"" +
@@ -372,7 +372,9 @@ namespace Com.CalvaZa.RemoteShip.Plugins.UPS
             {
                 CsvReader csvr = new CsvReader(sr);
                 csvr.Configuration.RegisterClassMap<ShipmentMap>();
-                csvr.Configuration.IsHeaderCaseSensitive = false;
+                csvr.Configuration.PrepareHeaderForMatch = h => h.ToLower();
+                csvr.Read();
+                csvr.ReadHeader();
 
                 while (csvr.Read())
                 {

@@ -481,12 +481,13 @@ namespace Com.CalvaZa.RemoteShip.Plugins.UPSConnect
             {
                 string fileTargetName;
                 string dir = "";
-                // The file is split at the last backslash so the prefix goes onto the file name,
-                // not the folder. A name with no backslash is moved within the working directory.
-                if (fileName.LastIndexOf("\\") != -1)
+                // The file is split at the last directory separator so the prefix goes onto the
+                // file name, not the folder. A name with no separator is moved within the working
+                // directory.
+                if (fileName.LastIndexOf(Path.DirectorySeparatorChar) != -1)
                 {
-                    fileTargetName = fileName.Substring(fileName.LastIndexOf("\\") + 1);
-                    dir = fileName.Substring(0, fileName.LastIndexOf("\\") + 1);
+                    fileTargetName = fileName.Substring(fileName.LastIndexOf(Path.DirectorySeparatorChar) + 1);
+                    dir = fileName.Substring(0, fileName.LastIndexOf(Path.DirectorySeparatorChar) + 1);
                 }
                 else
                 {
@@ -511,7 +512,8 @@ namespace Com.CalvaZa.RemoteShip.Plugins.UPSConnect
                 // regard to case.
                 CsvReader reader = new CsvReader(sr);
                 reader.Configuration.RegisterClassMap<ShipmentMap>();
-                reader.Configuration.IsHeaderCaseSensitive = false;
+                reader.Configuration.PrepareHeaderForMatch = h => h.ToLower();
+                reader.Configuration.HeaderValidated = null;
                 // GetRecords reads lazily, so ToList must run inside the using block while the
                 // reader is open.
                 IEnumerable<Shipment> shipments = reader.GetRecords<Shipment>();

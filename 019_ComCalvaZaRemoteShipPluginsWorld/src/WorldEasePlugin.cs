@@ -595,7 +595,7 @@ namespace Com.CalvaZa.RemoteShip.Plugins.WorldEase
             {
                 CsvReader rd = new CsvReader(sr);
                 rd.Configuration.RegisterClassMap<ShipmentMap>();
-                rd.Configuration.IsHeaderCaseSensitive = false;
+                rd.Configuration.PrepareHeaderForMatch = h => h.ToLower();
                 IEnumerable<Shipment> records = rd.GetRecords<Shipment>();
                 if (records != null)
                 {
@@ -617,13 +617,14 @@ namespace Com.CalvaZa.RemoteShip.Plugins.WorldEase
             {
                 CsvReader rd = new CsvReader(sr);
                 rd.Configuration.RegisterClassMap<LandingMap>();
-                rd.Configuration.IsHeaderCaseSensitive = false;
-                rd.Configuration.IgnoreReadingExceptions = true;
+                rd.Configuration.PrepareHeaderForMatch = h => h.ToLower();
+                rd.Configuration.ReadingExceptionOccurred = ex => { };
                 IEnumerable<Landing> records = rd.GetRecords<Landing>();
                 if (records != null)
                 {
-                    // Only records with type "D2" are kept. Because IgnoreReadingExceptions is
-                    // set, rows that fail to map are skipped instead of aborting the read.
+                    // Only records with type "D2" are kept. Because ReadingExceptionOccurred
+                    // ignores the exception, rows that fail to map are skipped instead of aborting
+                    // the read.
                     return records.Where(x => x.RecordType == "D2").ToList();
                 }
                 else

@@ -1,0 +1,27 @@
+namespace Com.CalvaZa.RemoteShip.Plugins.PonyExpress.Properties
+{
+    
+    
+    [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.VisualStudio.Editors.SettingsDesigner.SettingsSingleFileGenerator", "11.0.0.0")]
+    internal sealed partial class Settings : global::System.Configuration.ApplicationSettingsBase {
+        
+        private static Settings defaultInstance = ((Settings)(global::System.Configuration.ApplicationSettingsBase.Synchronized(new Settings())));
+        
+        public static Settings Default {
+            get {
+                return defaultInstance;
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:8841/DataExchange/")]
+        public string Com_CalvaZa_RemoteShip_Plugins_PonyExpress_PonyExpress_DataExchangeService {
+            get {
+                return ((string)(this["Com_CalvaZa_RemoteShip_Plugins_PonyExpress_PonyExpress_DataExchangeService"]));
+            }
+        }
+    }
+}

@@ -1,0 +1,29 @@
+using System;
+
+namespace Com.CalvaZa.RemoteShip.Plugins.WorldEase
+{
+    /// <summary>
+    /// One package row of the WorldShip export; the package reference carries the order id.
+    /// </summary>
+    public class Shipment
+    {
+        public int PackageReference1 { get; set; }
+        public String ShipmentInformationVoidIndicator { get; set; }
+        public String PackageTrackingNumber { get; set; }
+        public decimal ShipmentInformationBillableWeight { get; set; }
+        public DateTime ShipmentInformationPickupDate { get; set; }
+        public decimal ShipmentInformationTotalShipmentCharge { get; set; }
+    }
+
+    /// <summary>
+    /// One record of the landing confirmation file; the package reference carries the order id.
+    /// </summary>
+    public class Landing
+    {
+        public int PackageReferenceNumberValue1 { get; set; }
+        public String TrackingNumber { get; set; }
+        public String PackageActivityDate { get; set; }
+        public String PackageActivityTime { get; set; }
+        public String RecordType { get; set; }
+    }
+}
