@@ -399,7 +399,7 @@ namespace Com.CalvaZa.UAB.Extensions
 
                                 // Report up to date progress info
                                 this._progressDelegate(
-                                    new DownloadTaskProgressEventArgs(totalBytesToReceive, totalBytesReceived, this._task.Manifest.Files.Count, x, this._task));
+                                    new DownloadTaskProgressEventArgs(totalBytesToReceive, totalBytesReceived, this._task.Manifest.Files.Count, x + 1, this._task));
                             }
                         }
 

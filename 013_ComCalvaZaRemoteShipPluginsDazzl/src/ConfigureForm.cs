@@ -139,9 +139,10 @@ namespace Com.CalvaZa.RemoteShip.Plugins.Dazzle
             // layout folder is normalized the same way. After the append the text ends in a
             // backslash, so the re-entrant TextChanged call stops. Example: "C:\Dazzle" becomes
             // "C:\Dazzle\".
-            if (!string.IsNullOrEmpty(programFolderTB.Text) && programFolderTB.Text.Substring(programFolderTB.Text.Length - 1, 1) != "\\")
+            TextBox folderTB = (TextBox)sender;
+            if (!string.IsNullOrEmpty(folderTB.Text) && folderTB.Text.Substring(folderTB.Text.Length - 1, 1) != "\\")
             {
-                programFolderTB.Text += "\\";
+                folderTB.Text += "\\";
             }
         }
 

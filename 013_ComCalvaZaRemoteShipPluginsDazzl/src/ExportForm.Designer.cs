@@ -913,6 +913,10 @@ namespace Com.CalvaZa.RemoteShip.Plugins.Dazzle
             this.cancelBtn.UseVisualStyleBackColor = true;
             this.cancelBtn.Click += new System.EventHandler(this.cancelBtn_Click);
             // 
+            // packageBindingSource
+            // 
+            this.packageBindingSource.DataSource = typeof(Com.CalvaZa.RemoteShip.Plugins.Dazzle.DazzlePackage);
+            // 
             // ExportForm
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);

@@ -24,7 +24,7 @@ namespace Com.CalvaZa.RemoteShip.Plugins.Dazzle
         /// The trailing separator is needed because file names are added to this path by plain
         /// concatenation.
         /// </summary>
-        private string tempPath = Path.GetTempPath() + @"DazzleRemoteShip\";
+        private string tempPath = Path.GetTempPath() + "DazzleRemoteShip" + Path.DirectorySeparatorChar;
 
         private ExportForm exportForm;
         private ConfigureForm confForm;

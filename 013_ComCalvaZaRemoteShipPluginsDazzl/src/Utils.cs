@@ -127,15 +127,15 @@ namespace Com.CalvaZa.RemoteShip.Plugins.Dazzle
                 switch (typeof(TE).Name)
                 {
                     case "OnOff":
-                        e.Value = (OnOff)(val ? OnOff.On : OnOff.Off);
+                        e.Value = (OnOff)(val ? OnOff.ON : OnOff.OFF);
                         break;
 
                     case "YesNo":
-                        e.Value = (YesNo)(val ? YesNo.Yes : YesNo.No);
+                        e.Value = (YesNo)(val ? YesNo.YES : YesNo.NO);
                         break;
 
                     case "TrueFalse":
-                        e.Value = (TrueFalse)(val ? TrueFalse.True : TrueFalse.False);
+                        e.Value = (TrueFalse)(val ? TrueFalse.TRUE : TrueFalse.FALSE);
                         break;
                 }
             };

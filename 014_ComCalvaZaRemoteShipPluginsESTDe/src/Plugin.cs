@@ -465,9 +465,9 @@ namespace Com.CalvaZa.RemoteShip.Plugins.ESTDesktop
 							}
 
 							order.ShippingDateLocal = date;
-							// ShippingDateLocal holds local time, while Date is shifted by the
-							// host's time offset.
-							order.Date = date.Add(host.TimeOffset);
+							// ShippingDateLocal holds local time, while ShippingDate is shifted by
+							// the host's time offset.
+							order.ShippingDate = date.Add(host.TimeOffset);
 
 							if (req.DeliverySpecification.ItemSpecification != null && req.DeliverySpecification.ItemSpecification.PhysicalCharacteristics != null)
 								order.ShippingWeightTotal = KilosToPounds((decimal)req.DeliverySpecification.ItemSpecification.PhysicalCharacteristics.Weight / 1000M);

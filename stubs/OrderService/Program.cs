@@ -125,10 +125,7 @@ namespace OrderService
                 case "GetOrdersByIds": return GetOrdersByIds(Read<GetOrdersByIds>(body));
                 case "GetServerTime": return new ServerTimeResponse { ServerTime = DateTime.Now };
                 case "AssignCard": return AssignCard(Read<AssignCard>(body));
-                // The client names the route after the request's own type, so an Order sent as its
-                // OrderUpdate arrives as "Order".
-                case "OrderUpdate":
-                case "Order": return Update(Read<OrderUpdate>(body));
+                case "OrderUpdate": return Update(Read<OrderUpdate>(body));
                 default: throw new ServiceError(404, "NotFound", "Unknown request " + dtoName);
             }
         }

@@ -32,34 +32,24 @@ namespace Microsoft.ApplicationBlocks.Updater
             XmlElement root = this.document.DocumentElement;
             this.manifestId = new Guid(root.GetAttribute("id"));
             this.description = root.GetAttribute("description");
-            XmlElement app = root["application"];
-            if (app != null)
+            XmlElement app = root["application"] ?? this.document.CreateElement("application");
+            this.application.Location = app.GetAttribute("location");
+            this.application.StartCommand = app.GetAttribute("startCommand");
+            this.application.StartParameters = app.GetAttribute("startParameters");
+            XmlElement filesElement = root["files"] ?? this.document.CreateElement("files");
+            if (filesElement.GetAttribute("base").Length == 0)
             {
-                this.application.Location = app.GetAttribute("location");
-                this.application.StartCommand = app.GetAttribute("startCommand");
-                this.application.StartParameters = app.GetAttribute("startParameters");
+                // Written back, so a stored copy still names where its files come from.
+                filesElement.SetAttribute("base", new Uri(location, ".").AbsoluteUri);
             }
-            XmlElement filesElement = root["files"];
-            if (filesElement != null)
+            this.files.Base = filesElement.GetAttribute("base");
+            foreach (XmlElement file in filesElement.GetElementsByTagName("file"))
             {
-                if (filesElement.GetAttribute("base").Length == 0)
-                {
-                    // Written back, so a stored copy still names where its files come from.
-                    filesElement.SetAttribute("base", new Uri(location, ".").AbsoluteUri);
-                }
-                this.files.Base = filesElement.GetAttribute("base");
-                foreach (XmlElement file in filesElement.GetElementsByTagName("file"))
-                {
-                    this.files.Add(new FileManifest(file.GetAttribute("source")));
-                }
+                this.files.Add(new FileManifest(file.GetAttribute("source")));
             }
-            XmlElement processors = root["activationProcessors"];
-            if (processors != null)
+            foreach (XmlElement processor in root.GetElementsByTagName("processor"))
             {
-                foreach (XmlElement processor in processors.GetElementsByTagName("processor"))
-                {
-                    this.activationProcessors.Add(new ActivationProcessorProviderData(processor.GetAttribute("name"), Type.GetType(processor.GetAttribute("type"), true)));
-                }
+                this.activationProcessors.Add(new ActivationProcessorProviderData(processor.GetAttribute("name"), Type.GetType(processor.GetAttribute("type"), true)));
             }
         }
 
