@@ -48,7 +48,7 @@ namespace Com.CalvaZa.AppLauncher
 			// 
 			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-			this.ClientSize = new System.Drawing.Size(384, 96);
+			this.ClientSize = new System.Drawing.Size(384, 110);
 			this.ControlBox = false;
 			this.Controls.Add(this.statusLabel);
 			this.Controls.Add(this.progressBar);

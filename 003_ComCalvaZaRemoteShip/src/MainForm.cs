@@ -527,6 +527,7 @@ namespace Com.CalvaZa.RemoteShip
         private ToolStripItem PluginItem(ToolStripItem item, IPlugin plugin, Command command)
         {
             item.Tag = command;
+            item.ToolTipText = plugin.Name + ": " + command.CommandName;
             item.Click += (s, e) =>
             {
                 try

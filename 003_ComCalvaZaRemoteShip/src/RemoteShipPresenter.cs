@@ -46,7 +46,7 @@ namespace Com.CalvaZa.RemoteShip
             this.view = view;
             this.pluginFolder = pluginFolder;
             this.defaultPackSlip = this.AddPackSlips(Assembly.GetExecutingAssembly()).FirstOrDefault();
-            this.timeTimer.Tick += (s, e) => this.Guard("Reading the server time", this.ReadServerTime);
+            this.timeTimer.Tick += this.TimeTimer_Tick;
 
             view.UIStarted += (s, e) => this.LogOn();
             view.EndLogOnRequested += this.View_EndLogOnRequested;
@@ -455,6 +455,21 @@ namespace Com.CalvaZa.RemoteShip
             DateTime server = this.client.Send(new GetServerTime()).ServerTime;
             this.timeOffset = TimeSpan.FromSeconds(Math.Round((server - local).TotalSeconds));
             this.view.ShowTimeOffset((this.timeOffset < TimeSpan.Zero ? "-" : "+") + this.timeOffset.Duration().ToString(@"hh\:mm\:ss"));
+        }
+
+        /// <summary>
+        /// The background refresh of the time offset only logs what fails.
+        /// </summary>
+        private void TimeTimer_Tick(object sender, EventArgs e)
+        {
+            try
+            {
+                this.ReadServerTime();
+            }
+            catch (Exception ex)
+            {
+                this.LogWarning("Reading the server time failed", ex);
+            }
         }
 
         private void GetOrders()

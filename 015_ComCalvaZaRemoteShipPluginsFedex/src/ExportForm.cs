@@ -65,6 +65,8 @@ namespace Com.CalvaZa.RemoteShip.Plugins.Fedex.ShipManager
             // 
             // ExportForm
             // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.AcceptButton = this.buttonOK;
             this.CancelButton = this.buttonCancel;
             this.ClientSize = new System.Drawing.Size(205, 83);

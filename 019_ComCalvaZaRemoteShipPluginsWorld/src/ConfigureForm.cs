@@ -75,6 +75,8 @@ namespace Com.CalvaZa.RemoteShip.Plugins.WorldEase
             this.buttonCancel.Size = new System.Drawing.Size(75, 23);
             this.buttonCancel.TabIndex = settingNames.Length + 1;
             this.buttonCancel.Text = "Cancel";
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.AcceptButton = this.buttonOK;
             this.CancelButton = this.buttonCancel;
             this.ClientSize = new System.Drawing.Size(422, 47 + 26 * settingNames.Length);

@@ -101,6 +101,7 @@ namespace Com.CalvaZa.RemoteShip.Plugins.WorldEase
             this.shipFileNameButton.Size = new System.Drawing.Size(28, 20);
             this.shipFileNameButton.TabIndex = 1;
             this.shipFileNameButton.Text = "...";
+            this.shipFileNameButton.TextAlign = System.Drawing.ContentAlignment.TopCenter;
             this.shipFileNameButton.Click += new System.EventHandler(this.shipFileNameButton_Click);
             this.invFileNameLabel.AutoSize = true;
             this.invFileNameLabel.Location = new System.Drawing.Point(12, 35);
@@ -113,16 +114,17 @@ namespace Com.CalvaZa.RemoteShip.Plugins.WorldEase
             this.invFileNameButton.Size = new System.Drawing.Size(28, 20);
             this.invFileNameButton.TabIndex = 3;
             this.invFileNameButton.Text = "...";
+            this.invFileNameButton.TextAlign = System.Drawing.ContentAlignment.TopCenter;
             this.invFileNameButton.Click += new System.EventHandler(this.invFileNameButton_Click);
             this.exportAllCheckBox.Location = new System.Drawing.Point(12, 60);
             this.exportAllCheckBox.Name = "exportAllCheckBox";
-            this.exportAllCheckBox.Size = new System.Drawing.Size(200, 18);
+            this.exportAllCheckBox.Size = new System.Drawing.Size(250, 18);
             this.exportAllCheckBox.TabIndex = 4;
             this.exportAllCheckBox.Text = "Export all orders shown";
             this.exportFulFillOnlyCheckBox.Checked = true;
             this.exportFulFillOnlyCheckBox.Location = new System.Drawing.Point(12, 84);
             this.exportFulFillOnlyCheckBox.Name = "exportFulFillOnlyCheckBox";
-            this.exportFulFillOnlyCheckBox.Size = new System.Drawing.Size(200, 18);
+            this.exportFulFillOnlyCheckBox.Size = new System.Drawing.Size(250, 18);
             this.exportFulFillOnlyCheckBox.TabIndex = 5;
             this.exportFulFillOnlyCheckBox.Text = "Export fulfill orders only";
             this.buttonOK.DialogResult = System.Windows.Forms.DialogResult.OK;
@@ -138,6 +140,8 @@ namespace Com.CalvaZa.RemoteShip.Plugins.WorldEase
             this.buttonCancel.TabIndex = 7;
             this.buttonCancel.Text = "Cancel";
             this.saveFileDialog.Filter = "Comma separated (*.csv)|*.csv";
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.AcceptButton = this.buttonOK;
             this.CancelButton = this.buttonCancel;
             this.ClientSize = new System.Drawing.Size(453, 147);
