@@ -441,16 +441,7 @@ namespace Com.CalvaZa.RemoteShip.Plugins.BrideTor
             }
 
 
-            string url = "http://" + domain + "/" + baseFolder + "/THInvoice.aspx?Id=" + ids;
-            try
-            {
-                Process.Start(url);
-            }
-            catch (System.ComponentModel.Win32Exception ex)
-            {
-                // No browser could be started (e.g. under Mono without one): give the user the address.
-                host.ShowWarningMessage("Could not open " + url + "\r\n" + ex.Message, "Print TH Invoice");
-            }
+            Process.Start("http://" + domain + "/" + baseFolder + "/THInvoice.aspx?Id=" + ids);
         }
 
         /// <summary>

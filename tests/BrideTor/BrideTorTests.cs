@@ -88,12 +88,34 @@ namespace Com.CalvaZa.Tests.BrideTor
         [Fact]
         public void PrintInvoice_FormsTheAddressFromTheDemoService()
         {
-            using (var h = HostHarness.Start())
+            // Mono tries the URL as a program path relative to the working directory first, so a
+            // script at that path stands in for the browser.
+            string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            string page = Path.Combine(dir, "http:", "127.0.0.1", "PdfFormsDemo");
+            string script = Path.Combine(page, "THInvoice.aspx?Id=97BFD7FB-F1DE-5FBE-B011-E647293C8B84,BC8346E0-81E6-5C14-B6B5-0F55F274F7BE");
+            string cwd = Environment.CurrentDirectory;
+            Directory.CreateDirectory(page);
+            File.WriteAllText(script, "#!/bin/sh\ntouch \"$0.opened\"\n");
+            System.Diagnostics.Process.Start("chmod", "+x \"" + script + "\"").WaitForExit();
+            try
             {
-                h.Select(1001, 1002);
-                h.Run(Plugin, "Print TH Invoice");
+                using (var h = HostHarness.Start())
+                {
+                    h.Select(1001, 1002);
+                    Environment.CurrentDirectory = dir;
+                    h.Run(Plugin, "Print TH Invoice");
+                    for (int i = 0; i < 50 && !File.Exists(script + ".opened"); i++)
+                    {
+                        System.Threading.Thread.Sleep(100);
+                    }
 
-                Assert.Contains(h.Messages, m => m.Contains("http://127.0.0.1/PdfFormsDemo/THInvoice.aspx?Id=97BFD7FB-F1DE-5FBE-B011-E647293C8B84,BC8346E0-81E6-5C14-B6B5-0F55F274F7BE"));
+                    Assert.True(File.Exists(script + ".opened"));
+                }
+            }
+            finally
+            {
+                Environment.CurrentDirectory = cwd;
+                Directory.Delete(dir, true);
             }
         }
     }
