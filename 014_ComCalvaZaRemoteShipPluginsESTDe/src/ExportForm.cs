@@ -87,19 +87,19 @@ namespace Com.CalvaZa.RemoteShip.Plugins.ESTDesktop
             // 
             this.fileNameLabel.Location = new System.Drawing.Point(12, 15);
             this.fileNameLabel.Name = "fileNameLabel";
-            this.fileNameLabel.Size = new System.Drawing.Size(60, 13);
+            this.fileNameLabel.AutoSize = true;
             this.fileNameLabel.Text = "Export file:";
             // 
             // fileNameTextBox
             // 
-            this.fileNameTextBox.Location = new System.Drawing.Point(78, 12);
+            this.fileNameTextBox.Location = new System.Drawing.Point(90, 12);
             this.fileNameTextBox.Name = "fileNameTextBox";
-            this.fileNameTextBox.Size = new System.Drawing.Size(200, 20);
+            this.fileNameTextBox.Size = new System.Drawing.Size(220, 20);
             this.fileNameTextBox.TabIndex = 0;
             // 
             // browseButton
             // 
-            this.browseButton.Location = new System.Drawing.Point(284, 10);
+            this.browseButton.Location = new System.Drawing.Point(316, 10);
             this.browseButton.Name = "browseButton";
             this.browseButton.Size = new System.Drawing.Size(27, 23);
             this.browseButton.TabIndex = 1;
@@ -110,7 +110,7 @@ namespace Com.CalvaZa.RemoteShip.Plugins.ESTDesktop
             // 
             this.exportAllCheckBox.Location = new System.Drawing.Point(12, 42);
             this.exportAllCheckBox.Name = "exportAllCheckBox";
-            this.exportAllCheckBox.Size = new System.Drawing.Size(180, 18);
+            this.exportAllCheckBox.Size = new System.Drawing.Size(300, 18);
             this.exportAllCheckBox.TabIndex = 2;
             this.exportAllCheckBox.Text = "Export all orders shown";
             // 
@@ -118,14 +118,14 @@ namespace Com.CalvaZa.RemoteShip.Plugins.ESTDesktop
             // 
             this.fulFillOnlyCheckBox.Location = new System.Drawing.Point(12, 66);
             this.fulFillOnlyCheckBox.Name = "fulFillOnlyCheckBox";
-            this.fulFillOnlyCheckBox.Size = new System.Drawing.Size(200, 18);
+            this.fulFillOnlyCheckBox.Size = new System.Drawing.Size(300, 18);
             this.fulFillOnlyCheckBox.TabIndex = 3;
             this.fulFillOnlyCheckBox.Text = "Export ready to ship orders only";
             // 
             // buttonCancel
             // 
             this.buttonCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-            this.buttonCancel.Location = new System.Drawing.Point(236, 96);
+            this.buttonCancel.Location = new System.Drawing.Point(268, 96);
             this.buttonCancel.Name = "buttonCancel";
             this.buttonCancel.Size = new System.Drawing.Size(75, 23);
             this.buttonCancel.TabIndex = 5;
@@ -134,7 +134,7 @@ namespace Com.CalvaZa.RemoteShip.Plugins.ESTDesktop
             // buttonOK
             // 
             this.buttonOK.DialogResult = System.Windows.Forms.DialogResult.OK;
-            this.buttonOK.Location = new System.Drawing.Point(155, 96);
+            this.buttonOK.Location = new System.Drawing.Point(187, 96);
             this.buttonOK.Name = "buttonOK";
             this.buttonOK.Size = new System.Drawing.Size(75, 23);
             this.buttonOK.TabIndex = 4;
@@ -144,7 +144,7 @@ namespace Com.CalvaZa.RemoteShip.Plugins.ESTDesktop
             // 
             this.AcceptButton = this.buttonOK;
             this.CancelButton = this.buttonCancel;
-            this.ClientSize = new System.Drawing.Size(323, 131);
+            this.ClientSize = new System.Drawing.Size(355, 131);
             this.Controls.Add(this.fileNameLabel);
             this.Controls.Add(this.fileNameTextBox);
             this.Controls.Add(this.browseButton);

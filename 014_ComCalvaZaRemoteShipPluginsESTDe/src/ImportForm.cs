@@ -86,19 +86,19 @@ namespace Com.CalvaZa.RemoteShip.Plugins.ESTDesktop
             // 
             this.fileNameLabel.Location = new System.Drawing.Point(12, 15);
             this.fileNameLabel.Name = "fileNameLabel";
-            this.fileNameLabel.Size = new System.Drawing.Size(60, 13);
+            this.fileNameLabel.AutoSize = true;
             this.fileNameLabel.Text = "Import file:";
             // 
             // fileNameTextBox
             // 
-            this.fileNameTextBox.Location = new System.Drawing.Point(78, 12);
+            this.fileNameTextBox.Location = new System.Drawing.Point(90, 12);
             this.fileNameTextBox.Name = "fileNameTextBox";
-            this.fileNameTextBox.Size = new System.Drawing.Size(200, 20);
+            this.fileNameTextBox.Size = new System.Drawing.Size(220, 20);
             this.fileNameTextBox.TabIndex = 0;
             // 
             // browseButton
             // 
-            this.browseButton.Location = new System.Drawing.Point(284, 10);
+            this.browseButton.Location = new System.Drawing.Point(316, 10);
             this.browseButton.Name = "browseButton";
             this.browseButton.Size = new System.Drawing.Size(27, 23);
             this.browseButton.TabIndex = 1;
@@ -111,7 +111,7 @@ namespace Com.CalvaZa.RemoteShip.Plugins.ESTDesktop
             this.skipShippedCheckBox.CheckState = System.Windows.Forms.CheckState.Checked;
             this.skipShippedCheckBox.Location = new System.Drawing.Point(12, 42);
             this.skipShippedCheckBox.Name = "skipShippedCheckBox";
-            this.skipShippedCheckBox.Size = new System.Drawing.Size(192, 18);
+            this.skipShippedCheckBox.Size = new System.Drawing.Size(300, 18);
             this.skipShippedCheckBox.TabIndex = 2;
             this.skipShippedCheckBox.Text = "Only exported or shipped orders";
             // 
@@ -121,14 +121,14 @@ namespace Com.CalvaZa.RemoteShip.Plugins.ESTDesktop
             this.saveChangesCheckBox.CheckState = System.Windows.Forms.CheckState.Checked;
             this.saveChangesCheckBox.Location = new System.Drawing.Point(12, 66);
             this.saveChangesCheckBox.Name = "saveChangesCheckBox";
-            this.saveChangesCheckBox.Size = new System.Drawing.Size(192, 18);
+            this.saveChangesCheckBox.Size = new System.Drawing.Size(300, 18);
             this.saveChangesCheckBox.TabIndex = 3;
             this.saveChangesCheckBox.Text = "Transmit changes when complete";
             // 
             // buttonCancel
             // 
             this.buttonCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-            this.buttonCancel.Location = new System.Drawing.Point(236, 96);
+            this.buttonCancel.Location = new System.Drawing.Point(268, 96);
             this.buttonCancel.Name = "buttonCancel";
             this.buttonCancel.Size = new System.Drawing.Size(75, 23);
             this.buttonCancel.TabIndex = 5;
@@ -137,7 +137,7 @@ namespace Com.CalvaZa.RemoteShip.Plugins.ESTDesktop
             // buttonOK
             // 
             this.buttonOK.DialogResult = System.Windows.Forms.DialogResult.OK;
-            this.buttonOK.Location = new System.Drawing.Point(155, 96);
+            this.buttonOK.Location = new System.Drawing.Point(187, 96);
             this.buttonOK.Name = "buttonOK";
             this.buttonOK.Size = new System.Drawing.Size(75, 23);
             this.buttonOK.TabIndex = 4;
@@ -147,7 +147,7 @@ namespace Com.CalvaZa.RemoteShip.Plugins.ESTDesktop
             // 
             this.AcceptButton = this.buttonOK;
             this.CancelButton = this.buttonCancel;
-            this.ClientSize = new System.Drawing.Size(323, 131);
+            this.ClientSize = new System.Drawing.Size(355, 131);
             this.Controls.Add(this.fileNameLabel);
             this.Controls.Add(this.fileNameTextBox);
             this.Controls.Add(this.browseButton);
