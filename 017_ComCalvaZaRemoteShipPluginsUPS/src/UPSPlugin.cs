@@ -200,7 +200,7 @@ namespace Com.CalvaZa.RemoteShip.Plugins.UPS
                 writer = new StreamWriter(fs, Encoding.ASCII);
 
                 // create log file if not exist/ open
-                String logFilePath = Path.Combine(Application.StartupPath, "Logs") + Path.DirectorySeparatorChar;
+                String logFilePath = Application.StartupPath + "\\Logs\\";
                 if (!Directory.Exists(logFilePath))
                 {
                     Directory.CreateDirectory(logFilePath);
