@@ -1,6 +1,8 @@
 namespace Com.CalvaZa.Tests.Host
 {
+    using System;
     using System.Collections.Generic;
+    using System.IO;
     using System.Linq;
     using System.Windows.Forms;
     using Com.CalvaZa.RemoteShip;
@@ -115,6 +117,47 @@ namespace Com.CalvaZa.Tests.Host
                 Assert.Equal(2, h.OnUi(() => h.Host.GetOriginalRowById(1001).ShipStatusId));
                 Assert.False(h.OnUi(() => h.Window.transmitButton.Enabled));
                 Assert.Equal(new byte[] { 2 }, Statuses(h, 1001));
+            }
+        }
+
+        [Fact]
+        public void EditTrackingNumberPutsTheEnteredNumberOnTheSelectedOrder()
+        {
+            using (var h = HostHarness.Start())
+            {
+                h.Select(1002);
+
+                h.Click("Edit &Tracking Number...", f => { ((TrackingNumberForm)f).TrackingNumber = "1Z42"; f.AcceptButton.PerformClick(); });
+
+                Order order = h.OnUi(() => h.Host.GetOriginalRowById(1002));
+                Assert.Equal("1Z42", order.TrackingNumber);
+                Assert.True(order.IsDirty);
+                Assert.True(h.OnUi(() => h.Window.transmitButton.Enabled));
+            }
+        }
+
+        [Fact]
+        public void OptionsSavesTheChoicesAndANewUrlLogsOnAgain()
+        {
+            using (var h = HostHarness.Start())
+            {
+                string url = h.ServiceUrl.TrimEnd('/');
+
+                h.Click("&Options...",
+                    f =>
+                    {
+                        f.Controls.Find("textBoxDemoData", true).Single().Text = url;
+                        ((ListBox)f.Controls.Find("listBoxSlips", true).Single()).SelectedIndex = 0;
+                        f.AcceptButton.PerformClick();
+                    },
+                    f => { ((LogOnForm)f).UserName = "demo"; ((LogOnForm)f).Password = "demo"; f.AcceptButton.PerformClick(); });
+
+                Assert.Equal(url, h.Host.ConnectionStringDemo);
+                Assert.Equal("Default", h.Host.CurrentPackSlip.Id);
+                string saved = Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "user-settings"), "user.config", SearchOption.AllDirectories)
+                    .Select(File.ReadAllText).Single(text => text.Contains("ConnectionStringDemo"));
+                Assert.Contains(url, saved);
+                Assert.Equal(new[] { 1001, 1002, 1004 }, h.OnUi(() => h.Window.GetFilteredOrders()));
             }
         }
 

@@ -9,20 +9,6 @@ namespace Com.CalvaZa.Tests.Printing
 
     public class PrintTests
     {
-        private static ToolStripMenuItem MenuItem(ToolStripItemCollection items, string text)
-        {
-            foreach (ToolStripMenuItem item in items.OfType<ToolStripMenuItem>())
-            {
-                ToolStripMenuItem found = item.Text == text ? item : MenuItem(item.DropDownItems, text);
-                if (found != null)
-                {
-                    return found;
-                }
-            }
-
-            return null;
-        }
-
         [Fact]
         public void PrintSelectedShowsBothOrdersWithTheirItemsAndPackageContents()
         {
@@ -32,7 +18,7 @@ namespace Com.CalvaZa.Tests.Printing
                 h.Select(1001, 1002);
                 string shown = null;
 
-                h.OnUi(() => MenuItem(h.Window.MainMenuStrip.Items, "&Print Selected").PerformClick(), f =>
+                h.Click("&Print Selected", f =>
                 {
                     Assert.IsType<PrintForm>(f);
                     shown = f.Controls.OfType<ReportViewer>().Single().Controls.OfType<TextBox>().Single().Text;
@@ -56,7 +42,7 @@ namespace Com.CalvaZa.Tests.Printing
             {
                 h.ShowOrders(2, 1);
 
-                h.OnUi(() => MenuItem(h.Window.MainMenuStrip.Items, "Print &All").PerformClick());
+                h.Click("Print &All");
 
                 Assert.Equal(new[] { "There are no orders to print." }, h.Messages);
             }

@@ -15,7 +15,7 @@
 // - Host: the presenter (IPluginHost); Window: the main window; ServiceUrl: the stand-in's base URL.
 // - OnUi(action, dialogs) / OnUi(func): runs on the UI thread and waits. Run(plugin, command, dialogs):
 //   clicks the command's menu item (or toolbar button or context item) on the UI thread; the host resumes
-//   a plug-in that held its threads. Plugin(name): the plug-in (by IPlugin.Name) the host loaded from out/Plugins.
+//   a plug-in that held its threads. Click(text, dialogs): clicks the window's own item with that text. Plugin(name): the plug-in (by IPlugin.Name) the host loaded from out/Plugins.
 // - Each modal form that opens while OnUi or Run runs is handed, in order, to the next dialog action (on
 //   the UI thread); the action fills the form and closes it (f.AcceptButton.PerformClick()). A form still
 //   open after its action (e.g. a refused OK) goes to the next action. Message boxes go to no action: their
@@ -187,7 +187,15 @@ namespace Com.CalvaZa.Tests.Support
         public void Run(string pluginName, string commandName, params Action<Form>[] dialogActions)
         {
             Command command = this.Plugin(pluginName).Commands.Single(c => c.CommandName == commandName);
-            this.OnUi(() => this.FindItem(command).PerformClick(), dialogActions);
+            this.OnUi(() => this.FindItem(item => item.Tag == command, command.CommandName).PerformClick(), dialogActions);
+        }
+
+        /// <summary>
+        /// Clicks the window's own menu item or button with that text, as a user does.
+        /// </summary>
+        public void Click(string text, params Action<Form>[] dialogActions)
+        {
+            this.OnUi(() => this.FindItem(item => item.Text == text, text).PerformClick(), dialogActions);
         }
 
         public List<Order> ReadFromService(params int[] ids)
@@ -343,7 +351,7 @@ namespace Com.CalvaZa.Tests.Support
             }
         }
 
-        private ToolStripItem FindItem(Command command)
+        private ToolStripItem FindItem(Func<ToolStripItem, bool> match, string name)
         {
             IEnumerable<ToolStripItem> items = new ToolStrip[] { this.Window.menuStrip, this.Window.toolStrip, this.Window.pluginBar, this.Window.gridMenu }
                 .SelectMany(strip => strip.Items.Cast<ToolStripItem>());
@@ -351,7 +359,7 @@ namespace Com.CalvaZa.Tests.Support
             while (stack.Count > 0)
             {
                 ToolStripItem item = stack.Pop();
-                if (item.Tag == command)
+                if (match(item))
                 {
                     return item;
                 }
@@ -366,7 +374,7 @@ namespace Com.CalvaZa.Tests.Support
                 }
             }
 
-            throw new ArgumentException("The command " + command.CommandName + " has no menu item, button or context item");
+            throw new ArgumentException(name + " has no menu item, button or context item");
         }
 
         /// <summary>
