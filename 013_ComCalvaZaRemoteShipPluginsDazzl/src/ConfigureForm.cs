@@ -67,8 +67,9 @@ namespace Com.CalvaZa.RemoteShip.Plugins.Dazzle
 
         private void selectPFBtn_Click(object sender, EventArgs e)
         {
-            // The root folder is set on each click because the two buttons share one dialog.
-            this.folderDialog.RootFolder = Environment.SpecialFolder.ProgramFiles;            
+            // The root folder is set on each click because the two buttons share one dialog; where
+            // Program Files has no path (mono), the dialog starts at My Computer.
+            this.folderDialog.RootFolder = Environment.GetFolderPath(Environment.SpecialFolder.ProgramFiles).Length > 0 ? Environment.SpecialFolder.ProgramFiles : Environment.SpecialFolder.MyComputer;
             if (this.folderDialog.ShowDialog(this) == DialogResult.OK)
             {
                 this.programFolderTB.Text = this.folderDialog.SelectedPath;                
@@ -87,13 +88,23 @@ namespace Com.CalvaZa.RemoteShip.Plugins.Dazzle
         private void layoutGV_SelectionChanged(object sender, EventArgs e)
         {
             // Shows the selected class's layout in the combo; if that file is not in the folder
-            // list, the combo selection is not updated to it.
+            // list, the combo selection is not updated to it. While the grid binds there is no row yet.
+            if (this.layoutGV.CurrentRow == null)
+            {
+                return;
+            }
+
             KeyValuePair<MailClassValue, string> ra = (KeyValuePair<MailClassValue, string>)this.layoutGV.CurrentRow.DataBoundItem;
             this.defaultlayoutCB.SelectedItem = ra.Value;
         }
 
         private void defaultlayoutCB_SelectionChangeCommitted(object sender, EventArgs e)
         {
+            if (this.layoutGV.CurrentRow == null)
+            {
+                return;
+            }
+
             KeyValuePair<MailClassValue, string> ra = (KeyValuePair<MailClassValue, string>)this.layoutGV.CurrentRow.DataBoundItem;
             // Writes straight into the settings dictionary, so the change persists only if OK
             // saves it; Cancel's Reload discards it.

@@ -28,8 +28,9 @@ namespace Com.CalvaZa.RemoteShip.Plugins.Dazzle
             var dirs = Directory.GetFiles(path, "*.lyt", SearchOption.TopDirectoryOnly);
 
             // Strips the folder prefix with a plain text replace, so a path passed with its
-            // trailing separator yields bare names like "x.lyt".
-            return dirs.Select(filesEntry => filesEntry.Replace(path, string.Empty)).ToList();
+            // trailing separator yields bare names like "x.lyt" (mono puts a '/' after the
+            // trailing backslash, which goes too).
+            return dirs.Select(filesEntry => filesEntry.Replace(path, string.Empty).TrimStart('/')).ToList();
 
         }
 

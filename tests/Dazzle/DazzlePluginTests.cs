@@ -1,6 +1,7 @@
 namespace Com.CalvaZa.Tests.Dazzle
 {
     using System;
+    using System.Collections.Generic;
     using System.Diagnostics;
     using System.IO;
     using System.Linq;
@@ -49,14 +50,36 @@ namespace Com.CalvaZa.Tests.Dazzle
         [Fact]
         public void ShipMarksOrderShippedWithTheProgramsTrackingNumberDateAndPostage()
         {
+            string layouts = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "dazzle-layouts-" + Guid.NewGuid())).FullName;
+            File.WriteAllText(Path.Combine(layouts, "Click n Ship Label.lyt"), string.Empty);
+            File.WriteAllText(Path.Combine(layouts, "Dymo4XL Label.lyt"), string.Empty);
             using (HostHarness h = HostHarness.Start())
             {
-                Configure(h, false);
-                h.Run(Plugin, "Configure", f =>
-                {
-                    Assert.EndsWith("\\", f.Controls.Find("layoutFolderTB", true)[0].Text);
-                    f.CancelButton.PerformClick();
-                });
+                // The program folder is picked with the browse button, as the README tells users.
+                h.Run(
+                    Plugin,
+                    "Configure",
+                    f =>
+                    {
+                        Click(f, "selectPFBtn");
+                        Assert.Equal(Program + "\\", f.Controls.Find("programFolderTB", true)[0].Text);
+                        f.Controls.Find("layoutFolderTB", true)[0].Text = layouts;
+                        ((CheckBox)f.Controls.Find("printPackageDetailInformationCB", true)[0]).Checked = false;
+                        Click(f, "okBtn");
+                    },
+                    f =>
+                    {
+                        TreeView tree = f.Controls.OfType<TreeView>().Single();
+                        TreeNode node = tree.Nodes[0];
+                        while ((node.Tag as string) != Program)
+                        {
+                            node.Expand();
+                            node = node.Nodes.Cast<TreeNode>().First(n => (n.Tag as string) == Program || Program.StartsWith((n.Tag as string ?? "?").TrimEnd('/') + "/"));
+                        }
+
+                        tree.SelectedNode = node;
+                        f.Controls.OfType<Button>().Single(b => b.Text == "OK").PerformClick();
+                    });
 
                 h.ShowOrders(2, ShipStatus.Open);
                 h.Select(1006);
@@ -68,7 +91,23 @@ namespace Com.CalvaZa.Tests.Dazzle
                 Assert.Matches("^9400[0-9]{18}$", order.TrackingNumber);
                 Assert.Equal(5.90m, order.ShippingPriceTotal);
                 Assert.InRange(order.ShippingDate.Value, start.AddMinutes(-1), DateTime.Now.AddMinutes(1));
+
+                // The Layout tab opens (its grid binds as it is shown) and shows the layout of the mail
+                // class picked in its list.
+                h.Messages.Clear();
+                h.Run(Plugin, "Configure", f =>
+                {
+                    ((TabControl)f.Controls.Find("configTC", true)[0]).SelectedTab = (TabPage)f.Controls.Find("layoutTab", true)[0];
+                    Application.DoEvents();
+                    DataGridView grid = (DataGridView)f.Controls.Find("layoutGV", true)[0];
+                    grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => ((KeyValuePair<MailClassValue, string>)r.DataBoundItem).Key == MailClassValue.LIBRARYMAIL).Cells[0];
+                    Assert.Equal("Dymo4XL Label.lyt", ((ComboBox)f.Controls.Find("defaultlayoutCB", true)[0]).SelectedItem);
+                    f.CancelButton.PerformClick();
+                });
+                Assert.Empty(h.Messages);
             }
+
+            Directory.Delete(layouts, true);
         }
 
         [Fact]

@@ -162,6 +162,40 @@ namespace Com.CalvaZa.Tests.Host
         }
 
         [Fact]
+        public void AnErrorInAPluginDialogIsShownAndTheWindowGoesOnWithItsChanges()
+        {
+            string file = Path.GetTempFileName();
+            File.WriteAllText(file, ("0000001TRK1001".PadRight(30) + "2024XX20" + "1001").PadRight(673, 'x'));
+            using (var h = HostHarness.Start())
+            {
+                h.Select(1002);
+                h.Click("Edit &Tracking Number...", f => { ((TrackingNumberForm)f).TrackingNumber = "1Z42"; f.AcceptButton.PerformClick(); });
+
+                h.Run("ServiComex Plugin", "Import",
+                    f =>
+                    {
+                        f.Controls.Find("fileNameTB", true)[0].Text = file;
+                        try
+                        {
+                            f.AcceptButton.PerformClick();
+                        }
+                        catch (ApplicationException ex)
+                        {
+                            // What the message loop does with an exception of a user's click.
+                            Application.OnThreadException(ex);
+                        }
+                    },
+                    f => f.CancelButton.PerformClick());
+
+                Assert.Equal(new[] { "There was an error attempting to read the data. Please verify the data provided is in a valid format." }, h.Messages);
+                Assert.True(h.OnUi(() => h.Window.Visible && h.Window.transmitButton.Enabled));
+                Assert.Equal("1Z42", h.OnUi(() => h.Host.GetOriginalRowById(1002)).TrackingNumber);
+            }
+
+            File.Delete(file);
+        }
+
+        [Fact]
         public void PluginLoaderJoinsTheCommandsOfAPluginDll()
         {
             using (var h = HostHarness.Start())

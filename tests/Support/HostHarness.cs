@@ -1,5 +1,6 @@
 // The host test harness: RemoteShip's own presenter joined to its real main form (as Program.Main
-// joins them) on a UI thread of its own, against the order service stand-in on a free port.
+// joins them, with its handler of exceptions that no window caught) on a UI thread of its own,
+// against the order service stand-in on a free port.
 //
 //   using (var h = HostHarness.Start())          // or Start(copyOfSampleData): logs on as demo/demo
 //   {                                            // and shows the first centre's orders in status 2
@@ -311,11 +312,14 @@ namespace Com.CalvaZa.Tests.Support
             {
                 this.Window = new MainForm();
                 this.Host = new RemoteShipPresenter(this.Window, PluginFolder);
+                ThreadExceptionEventHandler showError = (sender, e) => Program.ShowError(this.Host, e.Exception);
+                Application.ThreadException += showError;
                 this.watcher = new System.Windows.Forms.Timer { Interval = 50 };
                 this.watcher.Tick += this.Watch;
                 this.watcher.Start();
                 this.Window.Load += (s, e) => loaded.Set();
                 Application.Run(this.Window);
+                Application.ThreadException -= showError;
                 this.watcher.Dispose();
             });
             this.uiThread.SetApartmentState(ApartmentState.STA);
