@@ -16,29 +16,8 @@ namespace Com.CalvaZa.RemoteShip
     /// what the presenter hands it. The plug-ins' commands become menu items, toolbar buttons and
     /// items of the grid's context menu.
     /// </summary>
-    public class MainForm : Form, IRemoteShipUI
+    public partial class MainForm : System.Windows.Forms.Form, IRemoteShipUI
     {
-        internal MenuStrip menuStrip;
-        internal ToolStripMenuItem pluginsMenu;
-        internal ToolStrip toolStrip;
-        internal ToolStrip pluginBar;
-        internal ToolStripComboBox centerBox;
-        internal ToolStripComboBox milestoneBox;
-        internal ToolStripComboBox newStatusBox;
-        internal ToolStripButton getOrdersButton;
-        internal ToolStripButton changeStatusButton;
-        internal ToolStripButton transmitButton;
-        internal ToolStripButton cancelButton;
-        internal DataGridView grid;
-        internal ContextMenuStrip gridMenu;
-        private DataGridViewTextBoxColumn statusColumn;
-        private DataGridViewTextBoxColumn shippedColumn;
-        private ToolStripStatusLabel modeLabel;
-        private ToolStripStatusLabel timeModeLabel;
-        private ToolStripStatusLabel offsetLabel;
-        private ToolStripStatusLabel execTimeLabel;
-        private ToolStripStatusLabel dirtyLabel;
-
         private readonly List<ToolStripItem> pluginItems = new List<ToolStripItem>();
         private List<ShipStatus> shipStatuses = new List<ShipStatus>();
         private List<ShipStatusTransition> transitions = new List<ShipStatusTransition>();
@@ -56,101 +35,12 @@ namespace Com.CalvaZa.RemoteShip
 
         public MainForm()
         {
-            this.Text = "RemoteShip";
-            this.Size = new Size(1150, 700);
-            this.StartPosition = FormStartPosition.CenterScreen;
+            this.InitializeComponent();
 
-            this.pluginsMenu = new ToolStripMenuItem("&Plugins");
-            this.menuStrip = new MenuStrip();
-            this.menuStrip.Items.Add(Menu("&File",
-                Item("&Options...", (s, e) => Raise(this.EditOptionsRequested)),
-                new ToolStripSeparator(),
-                Item("Print &All", (s, e) => Raise(this.PrintAllRequested)),
-                Item("&Print Selected", (s, e) => Raise(this.PrintSelectedRequested)),
-                new ToolStripSeparator(),
-                Item("E&xit", (s, e) => this.Close())));
-            this.menuStrip.Items.Add(Menu("&Orders",
-                Item("&Get Orders", (s, e) => Raise(this.GetOrdersRequested)),
-                Item("&Change Status", (s, e) => Raise(this.ChangeStatusRequested)),
-                Item("Edit &Tracking Number...", (s, e) => Raise(this.EditTrackRequested)),
-                Item("Cancel C&hanges", (s, e) => Raise(this.CancelChangesRequested)),
-                Item("T&ransmit", (s, e) => Raise(this.TransmitDataRequested))));
-            this.menuStrip.Items.Add(this.pluginsMenu);
-            this.menuStrip.Items.Add(Menu("&Help", Item("&About", (s, e) => Raise(this.AboutRequested))));
-            this.MainMenuStrip = this.menuStrip;
-
-            this.centerBox = new ToolStripComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Width = 180 };
             this.centerBox.ComboBox.DisplayMember = "Name";
-            this.centerBox.SelectedIndexChanged += this.CenterBox_SelectedIndexChanged;
-            this.milestoneBox = new ToolStripComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Width = 150 };
             this.milestoneBox.ComboBox.DisplayMember = "Name";
-            this.milestoneBox.SelectedIndexChanged += (s, e) => { if (!this.selecting) Raise(this.GetOrdersRequested); };
-            this.newStatusBox = new ToolStripComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Width = 150 };
             this.newStatusBox.ComboBox.DisplayMember = "Name";
-            this.getOrdersButton = new ToolStripButton("Get Orders", null, (s, e) => Raise(this.GetOrdersRequested));
-            this.changeStatusButton = new ToolStripButton("Change Status", null, (s, e) => Raise(this.ChangeStatusRequested));
-            this.transmitButton = new ToolStripButton("Transmit", null, (s, e) => Raise(this.TransmitDataRequested)) { Enabled = false };
-            this.cancelButton = new ToolStripButton("Cancel Changes", null, (s, e) => Raise(this.CancelChangesRequested)) { Enabled = false };
-            this.toolStrip = new ToolStrip();
-            this.toolStrip.Items.AddRange(new ToolStripItem[]
-            {
-                new ToolStripLabel("Centre:"), this.centerBox, new ToolStripLabel("Status:"), this.milestoneBox, this.getOrdersButton,
-                new ToolStripSeparator(), new ToolStripLabel("New status:"), this.newStatusBox, this.changeStatusButton
-            });
-            this.pluginBar = new ToolStrip();
-            this.pluginBar.Items.AddRange(new ToolStripItem[]
-            {
-                this.transmitButton, this.cancelButton, new ToolStripButton("Print", null, (s, e) => Raise(this.PrintSelectedRequested)), new ToolStripSeparator()
-            });
-
-            this.gridMenu = new ContextMenuStrip();
-            this.gridMenu.Items.AddRange(new ToolStripItem[]
-            {
-                Item("Change Status", (s, e) => Raise(this.ChangeStatusRequested)),
-                Item("Edit Tracking Number...", (s, e) => Raise(this.EditTrackRequested)),
-                Item("Print Selected", (s, e) => Raise(this.PrintSelectedRequested)),
-                new ToolStripSeparator()
-            });
-
-            this.statusColumn = Column("ShipStatusId", "Status", 130);
-            this.shippedColumn = Column("ShippingDateLocal", "Shipped", 120);
-            this.grid = new DataGridView
-            {
-                Dock = DockStyle.Fill,
-                AutoGenerateColumns = false,
-                ReadOnly = true,
-                AllowUserToAddRows = false,
-                AllowUserToDeleteRows = false,
-                RowHeadersVisible = false,
-                SelectionMode = DataGridViewSelectionMode.FullRowSelect,
-                MultiSelect = true,
-                ContextMenuStrip = this.gridMenu
-            };
-            this.grid.Columns.AddRange(new DataGridViewColumn[]
-            {
-                Column("Id", "Order", 60), Column("Date", "Date", 130), this.statusColumn, Column("ShippingName", "Ship to", 150),
-                Column("ShippingCity", "City", 110), Column("ShippingCode", "Service", 60), Column("TrackingNumber", "Tracking number", 130),
-                this.shippedColumn, Column("ShippingWeightTotal", "Weight", 60), Column("OrderTotal", "Total", 70)
-            });
-            this.grid.CellFormatting += this.Grid_CellFormatting;
-            this.grid.CellMouseDown += this.Grid_CellMouseDown;
-
-            this.modeLabel = new ToolStripStatusLabel();
-            this.timeModeLabel = new ToolStripStatusLabel();
-            this.offsetLabel = new ToolStripStatusLabel();
-            this.execTimeLabel = new ToolStripStatusLabel();
-            this.dirtyLabel = new ToolStripStatusLabel { Spring = true, TextAlign = ContentAlignment.MiddleRight };
-            StatusStrip statusStrip = new StatusStrip();
-            statusStrip.Items.AddRange(new ToolStripItem[] { this.modeLabel, this.timeModeLabel, this.offsetLabel, this.execTimeLabel, this.dirtyLabel });
-
-            // Docking goes from the last control added to the first, so the grid fills what is left.
-            this.Controls.Add(this.grid);
-            this.Controls.Add(statusStrip);
-            this.Controls.Add(this.pluginBar);
-            this.Controls.Add(this.toolStrip);
-            this.Controls.Add(this.menuStrip);
-
-            this.Shown += (s, e) => Raise(this.UIStarted);
+            this.grid.AutoGenerateColumns = false;
         }
 
         public event EventHandler UIStarted;
@@ -495,23 +385,6 @@ namespace Com.CalvaZa.RemoteShip
             base.OnFormClosing(e);
         }
 
-        private static ToolStripMenuItem Menu(string text, params ToolStripItem[] items)
-        {
-            ToolStripMenuItem menu = new ToolStripMenuItem(text);
-            menu.DropDownItems.AddRange(items);
-            return menu;
-        }
-
-        private static ToolStripMenuItem Item(string text, EventHandler click)
-        {
-            return new ToolStripMenuItem(text, null, click);
-        }
-
-        private static DataGridViewTextBoxColumn Column(string property, string header, int width)
-        {
-            return new DataGridViewTextBoxColumn { DataPropertyName = property, HeaderText = header, Width = width };
-        }
-
         private void Raise(EventHandler handler)
         {
             if (handler != null)
@@ -555,7 +428,7 @@ namespace Com.CalvaZa.RemoteShip
             this.pluginItems.Add(item);
         }
 
-        private void CenterBox_SelectedIndexChanged(object sender, EventArgs e)
+        private void centerBox_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (this.selecting)
             {
@@ -578,7 +451,7 @@ namespace Com.CalvaZa.RemoteShip
             }
 
             this.centerIndex = this.centerBox.SelectedIndex;
-            Raise(this.GetOrdersRequested);
+            this.Raise(this.GetOrdersRequested);
         }
 
         private void LogOnForm_FormClosing(object sender, FormClosingEventArgs e)
@@ -590,7 +463,7 @@ namespace Com.CalvaZa.RemoteShip
             }
         }
 
-        private void Grid_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+        private void grid_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
             if (e.ColumnIndex == this.statusColumn.Index && e.Value is byte)
             {
@@ -607,13 +480,76 @@ namespace Com.CalvaZa.RemoteShip
         /// A right click on a row that is not selected selects it alone, so the context menu acts
         /// on the row under the mouse.
         /// </summary>
-        private void Grid_CellMouseDown(object sender, DataGridViewCellMouseEventArgs e)
+        private void grid_CellMouseDown(object sender, DataGridViewCellMouseEventArgs e)
         {
             if (e.Button == MouseButtons.Right && e.RowIndex >= 0 && !this.grid.Rows[e.RowIndex].Selected)
             {
                 this.grid.ClearSelection();
                 this.grid.Rows[e.RowIndex].Selected = true;
             }
+        }
+
+        private void optionsMenuItem_Click(object sender, EventArgs e)
+        {
+            this.Raise(this.EditOptionsRequested);
+        }
+
+        private void printAllMenuItem_Click(object sender, EventArgs e)
+        {
+            this.Raise(this.PrintAllRequested);
+        }
+
+        private void printSelectedMenuItem_Click(object sender, EventArgs e)
+        {
+            this.Raise(this.PrintSelectedRequested);
+        }
+
+        private void exitMenuItem_Click(object sender, EventArgs e)
+        {
+            this.Close();
+        }
+
+        private void getOrdersMenuItem_Click(object sender, EventArgs e)
+        {
+            this.Raise(this.GetOrdersRequested);
+        }
+
+        private void changeStatusMenuItem_Click(object sender, EventArgs e)
+        {
+            this.Raise(this.ChangeStatusRequested);
+        }
+
+        private void editTrackingNumberMenuItem_Click(object sender, EventArgs e)
+        {
+            this.Raise(this.EditTrackRequested);
+        }
+
+        private void cancelChangesMenuItem_Click(object sender, EventArgs e)
+        {
+            this.Raise(this.CancelChangesRequested);
+        }
+
+        private void transmitMenuItem_Click(object sender, EventArgs e)
+        {
+            this.Raise(this.TransmitDataRequested);
+        }
+
+        private void aboutMenuItem_Click(object sender, EventArgs e)
+        {
+            this.Raise(this.AboutRequested);
+        }
+
+        private void milestoneBox_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (!this.selecting)
+            {
+                this.Raise(this.GetOrdersRequested);
+            }
+        }
+
+        private void MainForm_Shown(object sender, EventArgs e)
+        {
+            this.Raise(this.UIStarted);
         }
     }
 }
