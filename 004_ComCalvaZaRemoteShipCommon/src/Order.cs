@@ -18,14 +18,6 @@ namespace Com.CalvaZa.RemoteShip.Common
 		public string InvoiceNumber { get; set; }
 
 		public string BillingName { get; set; }
-		public string BillingCompanyName { get; set; }
-		public string BillingAddressLine1 { get; set; }
-		public string BillingAddressLine2 { get; set; }
-		public string BillingAddressLine3 { get; set; }
-		public string BillingCity { get; set; }
-		public string BillingRegion { get; set; }
-		public string BillingPostalCode { get; set; }
-		public string BillingPhoneNumber { get; set; }
 		public string BillingEmail { get; set; }
 		public Country BillingCountry { get; set; }
 
@@ -116,7 +108,6 @@ namespace Com.CalvaZa.RemoteShip.Common
 		public string Region { get; set; }
 		public string PostalCode { get; set; }
 		public string CountryCode { get; set; }
-		public string PhoneNumber { get; set; }
 	}
 
 	/// <summary>
