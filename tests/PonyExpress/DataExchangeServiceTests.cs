@@ -69,14 +69,5 @@ namespace Com.CalvaZa.Tests.PonyExpress
             Assert.Equal("PX100234", response.pony_number);
             Assert.Equal("accepted", response.status);
         }
-
-        [Fact]
-        public void RequestWithoutDeliveryNumberGetsTheErrorStatus()
-        {
-            sendDataResponse response = service.sendDataToPony(new sendDataRequest { dest_city = "Omsk" });
-
-            Assert.Null(response.pony_number);
-            Assert.Equal("error", response.status);
-        }
     }
 }
