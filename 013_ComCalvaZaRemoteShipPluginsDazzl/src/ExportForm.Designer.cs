@@ -97,6 +97,7 @@ namespace Com.CalvaZa.RemoteShip.Plugins.Dazzle
             this.customsGV = new System.Windows.Forms.DataGridView();
             this.layoutBindingSource = new System.Windows.Forms.BindingSource(this.components);
             this.packageBindingSource = new System.Windows.Forms.BindingSource(this.components);
+            this.serviceBindingSource = new System.Windows.Forms.BindingSource(this.components);
             this.processPnl = new System.Windows.Forms.Panel();
             this.processLbl = new System.Windows.Forms.Label();
             this.cancelBtn = new System.Windows.Forms.Button();
@@ -119,6 +120,7 @@ namespace Com.CalvaZa.RemoteShip.Plugins.Dazzle
             ((System.ComponentModel.ISupportInitialize)(this.customsGV)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.layoutBindingSource)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.packageBindingSource)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.serviceBindingSource)).BeginInit();
             this.processPnl.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -917,6 +919,10 @@ namespace Com.CalvaZa.RemoteShip.Plugins.Dazzle
             // 
             this.packageBindingSource.DataSource = typeof(Com.CalvaZa.RemoteShip.Plugins.Dazzle.DazzlePackage);
             // 
+            // serviceBindingSource
+            // 
+            this.serviceBindingSource.DataSource = typeof(Com.CalvaZa.RemoteShip.Plugins.Dazzle.DazzleService);
+            // 
             // ExportForm
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
@@ -956,6 +962,7 @@ namespace Com.CalvaZa.RemoteShip.Plugins.Dazzle
             ((System.ComponentModel.ISupportInitialize)(this.customsGV)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.layoutBindingSource)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.packageBindingSource)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.serviceBindingSource)).EndInit();
             this.processPnl.ResumeLayout(false);
             this.processPnl.PerformLayout();
             this.ResumeLayout(false);
@@ -1028,6 +1035,7 @@ namespace Com.CalvaZa.RemoteShip.Plugins.Dazzle
         private System.Windows.Forms.Button closeBtn;
         private System.Windows.Forms.BindingSource layoutBindingSource;
         private System.Windows.Forms.BindingSource packageBindingSource;
+        private System.Windows.Forms.BindingSource serviceBindingSource;
         private System.Windows.Forms.CheckBox deliveryConfirmationCHB;
         private System.Windows.Forms.DateTimePicker dateTimePicker1;
         private System.Windows.Forms.CheckBox autoCloseCheckBox;

@@ -22,6 +22,7 @@ namespace Com.CalvaZa.RemoteShip.Plugins.Dazzle
                 // Only the first package is bound; the value must have at least one package, or
                 // this indexing throws.
                 packageBindingSource.DataSource = value.Package[0];
+                serviceBindingSource.DataSource = value.Package[0].Service;
 				customsGV.DataSource = value.Package[0].CustomsEntity;
 
 				// Customs fields are dropped for domestic shipments. The match is exact and
@@ -55,8 +56,8 @@ namespace Com.CalvaZa.RemoteShip.Plugins.Dazzle
             Utils.BindingEnumComboBox<PackageTypeValue>(packageBindingSource, "PackageType", packagingCB);
             Utils.BindingEnumComboBox<MailClassValue>(packageBindingSource, "MailClass", methodCB);
 
-            Utils.BindingEnumCheckBox<OnOff>(packageBindingSource, "Service.DeliveryConfirmation", deliveryConfirmationCHB);
-            Utils.BindingEnumCheckBox<OnOff>(packageBindingSource, "Service.SignatureConfirmation", signatureConfirmationCHB);
+            Utils.BindingEnumCheckBox<OnOff>(serviceBindingSource, "DeliveryConfirmation", deliveryConfirmationCHB);
+            Utils.BindingEnumCheckBox<OnOff>(serviceBindingSource, "SignatureConfirmation", signatureConfirmationCHB);
 
             // MaxDate is set before MinDate, so neither bound ever crosses the other while the
             // range is narrowed to today through 30 days ahead.
@@ -75,7 +76,7 @@ namespace Com.CalvaZa.RemoteShip.Plugins.Dazzle
             Utils.BindingNumericUpDown(packageBindingSource, "Width", widthNUD, 2);
             Utils.BindingNumericUpDown(packageBindingSource, "Length", lDimensionsNUD, 2);
             Utils.BindingNumericUpDown(packageBindingSource, "Depth", dDimensionsNUD, 2);
-            Utils.BindingEnumComboBox<InsuredMailValue>(packageBindingSource, "Service.InsuredMail", insuranceCB);
+            Utils.BindingEnumComboBox<InsuredMailValue>(serviceBindingSource, "InsuredMail", insuranceCB);
             Utils.BindingNumericUpDown(packageBindingSource, "Value", valueNUD, 2);
 
             Utils.BindingEnumCheckBox<TrueFalse>(packageBindingSource, "Stealth", stealthCHB);

@@ -18,7 +18,7 @@ namespace Com.CalvaZa.Tests.Dazzle
         private const string Plugin = "Dazzle";
         private static readonly string Program = Path.Combine(HostHarness.Root, "out", "stubs", "Dazzle");
 
-        /// <summary>Points Configure's folders at the stand-in program (its folder serves as the layout folder too).</summary>
+        /// <summary>Points Configure's folders at the stand-in program (its folder serves as the layout folder too) and adds signature confirmation and USPS insurance.</summary>
         private static void Configure(HostHarness h, bool packageDetail)
         {
             h.Run(Plugin, "Configure", f =>
@@ -26,6 +26,10 @@ namespace Com.CalvaZa.Tests.Dazzle
                 f.Controls.Find("programFolderTB", true)[0].Text = Program;
                 f.Controls.Find("layoutFolderTB", true)[0].Text = Program;
                 ((CheckBox)f.Controls.Find("printPackageDetailInformationCB", true)[0]).Checked = packageDetail;
+                ((TabControl)f.Controls.Find("configTC", true)[0]).SelectedTab = (TabPage)f.Controls.Find("shipmentTab", true)[0];
+                Application.DoEvents();
+                ((CheckBox)f.Controls.Find("signatureConfirmationCHB", true)[0]).Checked = true;
+                ((ComboBox)f.Controls.Find("insuranceCB", true)[0]).SelectedValue = InsuredMailValue.ON;
                 ((Button)f.Controls.Find("okBtn", true)[0]).PerformClick();
             });
         }
@@ -149,9 +153,21 @@ namespace Com.CalvaZa.Tests.Dazzle
                 XElement package = null;
                 h.Run(Plugin, "DAZzle Ship", f =>
                 {
+                    // The form shows the services that Export took from Configure, and the user's
+                    // changes there go into what DAZzle gets.
+                    CheckBox delivery = (CheckBox)f.Controls.Find("deliveryConfirmationCHB", true)[0];
+                    ComboBox insurance = (ComboBox)f.Controls.Find("insuranceCB", true)[0];
+                    Assert.True(delivery.Checked);
+                    Assert.True(((CheckBox)f.Controls.Find("signatureConfirmationCHB", true)[0]).Checked);
+                    Assert.Equal("USPS", insurance.Text);
+                    delivery.Checked = false;
+                    insurance.SelectedValue = InsuredMailValue.ENDICIA;
                     package = XElement.Parse(((ExportForm)f).DazzleLayout.ToXml()).Element("Package");
                     Click(f, "closeBtn");
                 });
+
+                XElement service = package.Element("Service");
+                Assert.Equal(new[] { "OFF", "ON", "ENDICIA" }, new[] { "DeliveryConfirmation", "SignatureConfirmation", "InsuredMail" }.Select(a => (string)service.Attribute(a)));
 
                 // The bundle's three shippable contents replace it; the gift wrapping is no shippable item.
                 Assert.Equal("CP72", (string)package.Element("CustomsFormType"));
