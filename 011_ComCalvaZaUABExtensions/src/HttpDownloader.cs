@@ -17,6 +17,7 @@ namespace Com.CalvaZa.UAB.Extensions
         internal delegate void OnDownloadTotalSizeCalculationCompletedEventHandler(TaskEventArgs e);
         internal delegate void OnDownloadProgressEventHandler(DownloadTaskProgressEventArgs e);
         internal delegate void OnDownloadCompletedEventHandler(TaskEventArgs e);
+        internal delegate void OnDownloadErrorEventHandler(DownloadTaskErrorEventArgs e);
         #endregion
 
         #region Const
@@ -150,7 +151,8 @@ namespace Com.CalvaZa.UAB.Extensions
                     new OnDownloadTotalSizeCalculationStartedEventHandler(this.OnDownloadTotalSizeCalculationStarted),
                     new OnDownloadTotalSizeCalculationProgressEventHandler(this.OnDownloadTotalSizeCalculationProgress),
                     new OnDownloadTotalSizeCalculationCompletedEventHandler(this.OnDownloadTotalSizeCalculationCompleted),
-                    new OnDownloadCompletedEventHandler(this.OnDownloadCompleted));
+                    new OnDownloadCompletedEventHandler(this.OnDownloadCompleted),
+                    null);
 
                 this.CreateDownloaderThread(downloader);
 
@@ -181,8 +183,8 @@ namespace Com.CalvaZa.UAB.Extensions
         }
       
         /// <summary>
-        /// Returns as soon as the thread starts; completion and progress arrive only through
-        /// events.
+        /// Returns as soon as the thread starts; completion, errors and progress arrive only
+        /// through events.
         /// </summary>
         public void BeginDownload(UpdaterTask task)
         {
@@ -197,7 +199,8 @@ namespace Com.CalvaZa.UAB.Extensions
                     new OnDownloadTotalSizeCalculationStartedEventHandler(this.OnDownloadTotalSizeCalculationStarted),
                     new OnDownloadTotalSizeCalculationProgressEventHandler(this.OnDownloadTotalSizeCalculationProgress),
                     new OnDownloadTotalSizeCalculationCompletedEventHandler(this.OnDownloadTotalSizeCalculationCompleted),
-                    new OnDownloadCompletedEventHandler(this.OnDownloadCompleted));
+                    new OnDownloadCompletedEventHandler(this.OnDownloadCompleted),
+                    new OnDownloadErrorEventHandler(this.OnDownloadError));
 
                 this.CreateDownloaderThread(downloader);
 
@@ -247,6 +250,7 @@ namespace Com.CalvaZa.UAB.Extensions
             private HttpDownloader.OnDownloadTotalSizeCalculationProgressEventHandler _totalSizeProgress;
             private HttpDownloader.OnDownloadTotalSizeCalculationCompletedEventHandler _totalSizeCompleted;
             private HttpDownloader.OnDownloadCompletedEventHandler _downloadCompleted;
+            private HttpDownloader.OnDownloadErrorEventHandler _downloadError;
             private byte[] _buffer;
             private bool _isComplete;
             private Exception _exception;
@@ -300,7 +304,8 @@ namespace Com.CalvaZa.UAB.Extensions
                 HttpDownloader.OnDownloadTotalSizeCalculationStartedEventHandler totalSizeStarted,
                 HttpDownloader.OnDownloadTotalSizeCalculationProgressEventHandler totalSizeProgress,
                 HttpDownloader.OnDownloadTotalSizeCalculationCompletedEventHandler totalSizeCompleted,
-                HttpDownloader.OnDownloadCompletedEventHandler downloadCompleted)
+                HttpDownloader.OnDownloadCompletedEventHandler downloadCompleted,
+                HttpDownloader.OnDownloadErrorEventHandler downloadError)
             {
                 this._task = task;
                 this._configuration = configuration;
@@ -309,6 +314,7 @@ namespace Com.CalvaZa.UAB.Extensions
                 this._totalSizeProgress = totalSizeProgress;
                 this._totalSizeCompleted = totalSizeCompleted;
                 this._downloadCompleted = downloadCompleted;
+                this._downloadError = downloadError;
                 // One buffer is reused for every file; its size is bounded by the configuration to
                 // 256 to 10240 bytes.
                 this._buffer = new byte[this._configuration.DownloadBufferSize];
@@ -363,7 +369,6 @@ namespace Com.CalvaZa.UAB.Extensions
                         string uri = this.GetUri(file); 
                         WebRequest req = WebRequest.Create(uri);
                         req.Proxy = proxy;
-                        WebResponse resp = req.GetResponse();
 
                         string path = this.GetLocalPath(file);
                         int count = 0;
@@ -373,6 +378,10 @@ namespace Com.CalvaZa.UAB.Extensions
                         {
                             Directory.CreateDirectory(Path.GetDirectoryName(path));
                         }
+
+                        // Opened only now, so a rejected path or folder leaves no response open;
+                        // from here the using of its stream closes it on any error.
+                        WebResponse resp = req.GetResponse();
 
                         using (Stream responseStream = resp.GetResponseStream())
                         {
@@ -418,6 +427,11 @@ namespace Com.CalvaZa.UAB.Extensions
                 if (this.Exception == null)
                 {
                     this._downloadCompleted(new TaskEventArgs(this._task));
+                }
+                else if (this._downloadError != null)
+                {
+                    // BeginDownload hears of the error only here; Download raises it itself.
+                    this._downloadError(new DownloadTaskErrorEventArgs(this._task, this.Exception));
                 }
                 // Set last so Download sees Exception already assigned once IsComplete is true.
                 this.IsComplete = true;

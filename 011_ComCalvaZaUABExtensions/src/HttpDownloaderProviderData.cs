@@ -27,18 +27,13 @@ namespace Com.CalvaZa.UAB.Extensions
         const int DOWNLOAD_PROGRESS_MAXIMUM_FREQUENCY_MAX = 5000; 
 		#endregion
 
-		#region Fields
-        int _downloadBufferSize;
-        int _downloadProgressMaximumProgress;
-        #endregion
-
 		#region Properties
 		[ConfigurationProperty(downloadBufferSizeProperty, IsRequired=false)]
 		public int DownloadBufferSize
 		{
 			get
 			{
-				return this._downloadBufferSize;
+				return (int)this[downloadBufferSizeProperty];
 			}
 			set
 			{
@@ -48,7 +43,7 @@ namespace Com.CalvaZa.UAB.Extensions
 				{
 					throw new ArgumentException(String.Format("DownloadBufferSize must be between {0} and {1}", DOWNLOAD_BUFFER_SIZE_MIN, DOWNLOAD_BUFFER_SIZE_MAX));
 				}
-				this._downloadBufferSize = value;
+				this[downloadBufferSizeProperty] = value;
 			}
 		}
 
@@ -57,7 +52,7 @@ namespace Com.CalvaZa.UAB.Extensions
         {
             get
             {
-                return this._downloadProgressMaximumProgress;
+                return (int)this[downloadProgressMaximumFrequencyProperty];
             }
             set
             {
@@ -65,7 +60,7 @@ namespace Com.CalvaZa.UAB.Extensions
                 {
                     throw new ArgumentException(String.Format("DownloadProgressMaximumFrequency must be between {0} and {1}", DOWNLOAD_PROGRESS_MAXIMUM_FREQUENCY_MIN, DOWNLOAD_PROGRESS_MAXIMUM_FREQUENCY_MAX));
                 }
-                this._downloadProgressMaximumProgress = value;
+                this[downloadProgressMaximumFrequencyProperty] = value;
             }
         }
 

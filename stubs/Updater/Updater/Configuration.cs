@@ -8,10 +8,11 @@ namespace Microsoft.ApplicationBlocks.Updater.Configuration
     using System.Xml;
 
     /// <summary>
-    /// Settings of a downloader; a downloader's own subclass adds its settings as properties
-    /// marked with ConfigurationProperty, which the updater sets from the element's attributes.
+    /// Settings of a downloader, a configuration element as in the block; a downloader's own
+    /// subclass adds its settings as properties marked with ConfigurationProperty, which the
+    /// updater sets from the element's attributes.
     /// </summary>
-    public class DownloaderProviderData
+    public class DownloaderProviderData : ConfigurationElement
     {
         public string Name { get; set; }
 
