@@ -74,8 +74,9 @@ namespace Com.CalvaZa.AppLauncher
 
 		public void StartApplication()
 		{
-			// Without a connection nothing happens: no update check and no application start.
-			if(InternetCS.IsConnectedToInternet())
+			// With CheckInetBeforeStart the updates are checked only when a connection is up;
+			// without one the application starts at once.
+			if(!CheckInetBeforeStart || InternetCS.IsConnectedToInternet())
 			{
 				try
 				{
@@ -132,8 +133,9 @@ namespace Com.CalvaZa.AppLauncher
 					progressDelegate = new SetProgressDelegate(pForm.setProgress);
 					statusDelegate = new SetStatusDelegate(pForm.SetStatus);
 					pForm.Show();
-					// Manifests are downloaded one at a time; updater_DownloadCompleted starts the
-					// next one from the head of the list until the list is empty.
+					// Manifests are downloaded one at a time; updater_DownloadCompleted (or
+					// updater_DownloadError) starts the next one from the head of the list until the
+					// list is empty.
 					updater.BeginDownload(new Manifest[] { manifestsToDownload[0] });
 					downloading=true;
 					// Wait until downloading is completed
@@ -146,6 +148,10 @@ namespace Com.CalvaZa.AppLauncher
 				{
 					RunApplication();
 				}
+			}
+			else
+			{
+				RunApplication();
 			}
 		}
 		
@@ -221,7 +227,8 @@ namespace Com.CalvaZa.AppLauncher
 			else
 			{
 				// Activation runs only once every selected manifest has downloaded, counted
-				// against the total captured before the first download started.
+				// against the total captured before the first download started, less the
+				// manifests that failed to download.
 				if (manifestsToBeActivated.Count==applicableManifests)
 					ActivateCall();
 			}
@@ -231,6 +238,19 @@ namespace Com.CalvaZa.AppLauncher
 		{
 			pForm.Invoke(statusDelegate, new object[] {"Download error for "+e.Manifest.Description+"..."});
             log.Error( "Download error (" + e.Manifest.ManifestId.ToString() + ") for " + exeFileName, e.Exception );
+			// The failed manifest is left out and the others go on as after a completed download;
+			// when none is left to activate, the application starts as when nothing is new.
+			applicableManifests--;
+			manifestsToDownload.Remove(e.Manifest);
+			if(manifestsToDownload.Count!=0)
+				updater.BeginDownload(new Manifest[] { manifestsToDownload[0] });
+			else if(applicableManifests!=0)
+				ActivateCall();
+			else
+			{
+				RunApplication();
+				downloading=false;
+			}
 		}
 
 		private void updater_ActivationInitializing(object sender, ManifestEventArgs e)
@@ -253,6 +273,13 @@ namespace Com.CalvaZa.AppLauncher
 		{
 			pForm.Invoke(statusDelegate, new object[] {"Activation Error for "+ e.Manifest.Description+"..."});
             log.Error( "Activation error (" + e.Manifest.ManifestId.ToString() + ") for " + exeFileName, e.Exception );
+			// Goes on as after a completed activation: once none is left the launcher restarts.
+			manifestsToBeActivated.Remove(e.Manifest);
+			if (manifestsToBeActivated.Count ==0)
+			{
+				RestartMe();
+				downloading=false;
+			}
 		}
 
 		private void updater_ActivationCompleted(object sender, ActivationCompleteEventArgs e)

@@ -91,6 +91,36 @@ namespace Com.CalvaZa.Tests.Launcher
             Assert.Equal(new[] { "Com.CalvaZa.RemoteShip.exe" }, Started(1));
         }
 
+        [Fact]
+        public void ManifestThatFailsToDownloadOrActivateIsLoggedAndTheLauncherGoesOn()
+        {
+            string broken = Guid.NewGuid().ToString(), misplaced = Guid.NewGuid().ToString();
+            HttpListener server = Serve(out int port, path =>
+                path == "/broken.xml" ? "<manifest id='" + broken + "'><files><file source='a.txt' /><file source='missing.txt' /></files></manifest>"
+                // The application location names the program instead of its folder.
+                : path == "/misplaced.xml" ? "<manifest id='" + misplaced + "'><application location='" + Path.Combine(app, "Com.CalvaZa.RemoteShip.exe") + "' /><files><file source='a.txt' /></files></manifest>"
+                : path == "/a.txt" ? "a" : null);
+            File.WriteAllText(Path.Combine(app, "Plugins", "update.dat"), "http://127.0.0.1:" + port + "/broken.xml\n");
+            try
+            {
+                // Nothing downloaded: the application starts.
+                Assert.Contains("ERROR Download error (" + broken + ")", RunLauncher()[1]);
+                Assert.Equal(new[] { "Com.CalvaZa.RemoteShip.exe" }, Started(1));
+
+                // The other manifest downloads but fails to activate: the launcher restarts.
+                File.Delete(started);
+                File.WriteAllText(Path.Combine(app, "Plugins", "more.update.dat"), "http://127.0.0.1:" + port + "/misplaced.xml\n");
+                string log = RunLauncher()[1];
+                Assert.Contains("ERROR Download error (" + broken + ")", log);
+                Assert.Contains("ERROR Activation error (" + misplaced + ")", log);
+                Assert.Equal(new[] { "Com.CalvaZa.AppLauncher.exe" }, Started(1));
+            }
+            finally
+            {
+                server.Close();
+            }
+        }
+
         /// <summary>
         /// Runs the launcher's flow as its Main does, in an application domain of its own (the
         /// launcher's configuration, a fresh updater); answers the last progress and the log.
