@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Diagnostics;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -102,6 +103,7 @@ namespace Com.CalvaZa.RemoteShip.Plugins.CanShipPlus {
                 importForm.Closing += importForm_Closing;
                 importForm.ShowDialog();
                 importForm.Closing -= importForm_Closing;
+                importForm.Dispose();
             }
         }
 
@@ -173,8 +175,8 @@ namespace Com.CalvaZa.RemoteShip.Plugins.CanShipPlus {
             // write orders to a file
             using (FileStream fileStream = new FileStream(fileName, FileMode.Create, FileAccess.Write))
             using (StreamWriter streamWriter = new StreamWriter(fileStream, Encoding.ASCII)) {
-                // Values are appended as they stand, so a comma inside any field shifts every
-                // later column in that line.
+                // Names, address lines and city are quoted when they hold a comma, a quote or a
+                // line break (see Field), so they stay in their own column.
                 string columnSeparator = ",";
 
                 foreach (Order o in orders) {
@@ -195,14 +197,14 @@ namespace Com.CalvaZa.RemoteShip.Plugins.CanShipPlus {
                         shippingCompany = o.ShippingName;
                     }
 
-                    builder.Append(shippingCompany + columnSeparator);
-                    builder.Append(o.ShippingAddressLine1 + columnSeparator);
-                    builder.Append(o.ShippingAddressLine2 + columnSeparator);
-                    builder.Append(o.ShippingAddressLine3 + columnSeparator);
-                    builder.Append(o.ShippingCity + columnSeparator);
+                    builder.Append(Field(shippingCompany) + columnSeparator);
+                    builder.Append(Field(o.ShippingAddressLine1) + columnSeparator);
+                    builder.Append(Field(o.ShippingAddressLine2) + columnSeparator);
+                    builder.Append(Field(o.ShippingAddressLine3) + columnSeparator);
+                    builder.Append(Field(o.ShippingCity) + columnSeparator);
                     builder.Append(o.ShippingRegion + columnSeparator);
                     builder.Append(o.ShippingPostalCode + columnSeparator);
-                    builder.Append(shippingContact + columnSeparator); // 9 - CompanyContactname
+                    builder.Append(Field(shippingContact) + columnSeparator); // 9 - CompanyContactname
                     builder.Append(columnSeparator); // 10 - skidded 
                     builder.Append(o.ShippingPhoneNumber + columnSeparator);
                     builder.Append(Settings.Default.AccountNumber + columnSeparator);
@@ -218,9 +220,9 @@ namespace Com.CalvaZa.RemoteShip.Plugins.CanShipPlus {
                     if (!Settings.Default.IsPounds) {
                         weight = PoundsToKilos(weight);
                     }
-                    // The format uses the current culture, so a comma decimal separator would
-                    // split the weight into two columns.
-                    builder.Append(string.Format("{0:0.00}", weight) + columnSeparator); // parcel weight
+                    // The weight is written with a '.' decimal point whatever the culture, so it
+                    // stays one column.
+                    builder.Append(string.Format(CultureInfo.InvariantCulture, "{0:0.00}", weight) + columnSeparator); // parcel weight
                     builder.Append(columnSeparator); //SKU
                     builder.Append(columnSeparator); // SKU Description
                     builder.Append(columnSeparator); // price
@@ -300,12 +302,16 @@ namespace Com.CalvaZa.RemoteShip.Plugins.CanShipPlus {
                         // ShippingDate is the local date shifted by the host's offset, so a zero
                         // offset makes both equal.
                         o.ShippingDate = shipDate.Add(host.TimeOffset);
-                        // Weight is taken as it stands in the manifest, with no pound or kilogram
-                        // conversion, and is parsed with the current culture.
-                        o.ShippingWeightTotal = decimal.Parse(s.Weight);
+                        // Weight and price have a '.' decimal point. The weight is in the account's
+                        // unit: kilograms are turned back into pounds with the export's ratio, so
+                        // 5.00 becomes 11.00.
+                        o.ShippingWeightTotal = decimal.Parse(s.Weight, CultureInfo.InvariantCulture);
+                        if (!Settings.Default.IsPounds) {
+                            o.ShippingWeightTotal = Math.Round(o.ShippingWeightTotal * (decimal)2.2, 2);
+                        }
                         // A manifest price of 10.00 with an exchange rate of 0.75 is stored as
                         // 7.50.
-                        o.ShippingPriceTotal = decimal.Parse(s.Price) * Settings.Default.ExchangeRate;
+                        o.ShippingPriceTotal = decimal.Parse(s.Price, CultureInfo.InvariantCulture) * Settings.Default.ExchangeRate;
 
                         updateCounter++;
                     }
@@ -330,6 +336,16 @@ namespace Com.CalvaZa.RemoteShip.Plugins.CanShipPlus {
             // factor would give 4.99.
             decimal conversion = (decimal)2.2;
             return Math.Round(pounds / conversion, 2);
+        }
+
+        /*
+        Method quoting a field that holds a comma, a quote or a line break, its quotes doubled
+        */
+        private string Field(string value) {
+            if (value != null && value.IndexOfAny(new[] { ',', '"', '\r', '\n' }) >= 0) {
+                return "\"" + value.Replace("\"", "\"\"") + "\"";
+            }
+            return value;
         }
 
         /*
