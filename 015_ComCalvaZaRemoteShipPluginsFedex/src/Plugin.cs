@@ -6,6 +6,7 @@ namespace Com.CalvaZa.RemoteShip.Plugins.Fedex.ShipManager
     using System.Windows.Forms;
     using System.Collections.Generic;
     using System.ComponentModel;
+    using System.Globalization;
     using System.Linq;
     using System.Reflection;
     using Com.CalvaZa.RemoteShip.Common;
@@ -164,8 +165,9 @@ namespace Com.CalvaZa.RemoteShip.Plugins.Fedex.ShipManager
                             line.Append(this.TextQualify(order.ShippingPostalCode) + sep);
                             line.Append(this.TextQualify(order.ShippingRegion) + sep);
 
-                            // Weight and service code are written without quotes.
-                            line.Append(order.ShippingWeightTotal.ToString() + sep);
+                            // Weight and service code are written without quotes, the weight with a
+                            // '.' decimal point whatever the culture.
+                            line.Append(order.ShippingWeightTotal.ToString(CultureInfo.InvariantCulture) + sep);
                             line.Append(order.ShippingCode);
 
                             streamWriter.WriteLine(line.ToString());
@@ -199,6 +201,7 @@ namespace Com.CalvaZa.RemoteShip.Plugins.Fedex.ShipManager
                 importForm.Closing += new CancelEventHandler(importForm_Closing);
                 importForm.ShowDialog();
                 importForm.Closing -= new CancelEventHandler(importForm_Closing);
+                importForm.Dispose();
             }
         }
 
@@ -249,17 +252,18 @@ namespace Com.CalvaZa.RemoteShip.Plugins.Fedex.ShipManager
                             {
                                 order.ShipStatusId = (Byte)ShipStatus.Shipped;
                                 order.TrackingNumber = record.TrackingNumber;
+                                // Weight and price have a '.' decimal point whatever the culture.
                                 // A weight, date or price that does not parse throws here. Orders
                                 // updated earlier in the loop keep their changes, and the steps
                                 // after the loop are not reached.
-                                order.ShippingWeightTotal = Decimal.Parse(record.Weight);
+                                order.ShippingWeightTotal = Decimal.Parse(record.Weight, CultureInfo.InvariantCulture);
                                 DateTime haShipDate = DateTime.Parse(record.ShipDate);
                                 order.ShippingDateLocal = haShipDate;
                                 // ShippingDateLocal keeps the file's date and ShippingDate adds
                                 // host.TimeOffset. For example, a date read as 00:00 with a 5-hour
                                 // offset is stored as 05:00.
                                 order.ShippingDate = haShipDate.Add(host.TimeOffset);
-                                order.ShippingPriceTotal = Decimal.Parse(record.Price);
+                                order.ShippingPriceTotal = Decimal.Parse(record.Price, CultureInfo.InvariantCulture);
                             }
                         }
                     }
@@ -362,14 +366,14 @@ namespace Com.CalvaZa.RemoteShip.Plugins.Fedex.ShipManager
         }
 
         /// <summary>
-        /// Put double quotes around a comma separated text for import
+        /// Put double quotes around a comma separated text for import, doubling the quotes in it
         /// </summary>
         /// <param name="value">The text</param>
         /// <returns>Quotes added</returns>
         private string TextQualify(string value)
         {
-            // A null value concatenates as empty and yields an empty quoted field ("").
-            return ("\"" + value + "\"");
+            // A null value yields an empty quoted field ("").
+            return ("\"" + value?.Replace("\"", "\"\"") + "\"");
         }
 
         /// <summary>

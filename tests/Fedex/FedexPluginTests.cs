@@ -1,8 +1,10 @@
 namespace Com.CalvaZa.Tests.Fedex
 {
     using System;
+    using System.Globalization;
     using System.IO;
     using System.Linq;
+    using System.Threading;
     using System.Windows.Forms;
     using Com.CalvaZa.RemoteShip.Common;
     using Com.CalvaZa.Tests.Support;
@@ -48,6 +50,15 @@ namespace Com.CalvaZa.Tests.Fedex
                 Assert.Contains("Successfully exported 2 orders.", h.Messages);
                 Assert.All(h.ReadFromService(1001, 1002), o => Assert.Equal(ShipStatus.Pending, o.ShipStatusId));
 
+                // Under a comma culture the weight keeps its '.'.
+                h.Select(1004);
+                h.Run(Plugin, "Export", f =>
+                {
+                    Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+                    f.AcceptButton.PerformClick();
+                });
+                Assert.EndsWith(",2.9,INTL", File.ReadAllLines(export)[1]);
+
                 Configure(h, string.Empty, string.Empty);
                 h.Run(Plugin, "Export", f =>
                 {
@@ -73,7 +84,12 @@ namespace Com.CalvaZa.Tests.Fedex
             using (HostHarness h = HostHarness.Start(dataFile))
             {
                 Configure(h, Path.Combine(this.dir, "export.csv"), import);
-                h.Run(Plugin, "Import", f => ((Button)f.Controls["buttonOK"]).PerformClick());
+                // Under a comma culture the file's '.' decimals still read as such.
+                h.Run(Plugin, "Import", f =>
+                {
+                    Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+                    ((Button)f.Controls["buttonOK"]).PerformClick();
+                });
 
                 Order order = h.ReadFromService(1001)[0];
                 Assert.Equal(ShipStatus.Shipped, order.ShipStatusId);
