@@ -110,6 +110,7 @@ namespace Com.CalvaZa.RemoteShip.Plugins.UPS
                 this.exportForm.Closing += new CancelEventHandler(this.exportForm_Closing);
                 this.exportForm.ShowDialog();
                 this.exportForm.Closing -= new CancelEventHandler(this.exportForm_Closing);
+                this.exportForm.Dispose();
             }
             else
             {
@@ -126,6 +127,7 @@ namespace Com.CalvaZa.RemoteShip.Plugins.UPS
                 this.importForm.Closing += new CancelEventHandler(this.importForm_Closing);
                 this.importForm.ShowDialog();
                 this.importForm.Closing -= new CancelEventHandler(this.importForm_Closing);
+                this.importForm.Dispose();
             }
         }
 
@@ -236,12 +238,12 @@ namespace Com.CalvaZa.RemoteShip.Plugins.UPS
                         order.ShippingPhoneNumber + "\",\"" +
                         order.ShippingEmail + "\",\"" +
                         order.ShippingCode + "\",\"Y\"," +
-                        order.ShippingWeightTotal + ",\"EMAIL\",\"" +
+                        order.ShippingWeightTotal.ToString(CultureInfo.InvariantCulture) + ",\"EMAIL\",\"" +
                         Settings.Default.ShipperCode + "\""
                         );
 
                     logwriter.WriteLine(
-                        DateTime.Now.ToString("yyyyMMddhhmmss") + "," +
+                        DateTime.Now.ToString("yyyyMMddHHmmss") + "," +
                         order.Id + ",\"" +
                         String.Format(myCulture, "{0:g}", order.Date) + "\",\"" +
                         order.ShippingName + "\",\"" +
@@ -256,7 +258,7 @@ namespace Com.CalvaZa.RemoteShip.Plugins.UPS
                         order.ShippingPhoneNumber + "\",\"" +
                         order.ShippingEmail + "\",\"" +
                         order.ShippingCode + "\",\"Y\"," +
-                        order.ShippingWeightTotal + ",\"EMAIL\",\"" +
+                        order.ShippingWeightTotal.ToString(CultureInfo.InvariantCulture) + ",\"EMAIL\",\"" +
                         Settings.Default.ShipperCode + "\""
                         );
                     count++;
@@ -373,6 +375,7 @@ namespace Com.CalvaZa.RemoteShip.Plugins.UPS
                 CsvReader csvr = new CsvReader(sr);
                 csvr.Configuration.RegisterClassMap<ShipmentMap>();
                 csvr.Configuration.PrepareHeaderForMatch = h => h.ToLower();
+                csvr.Configuration.CultureInfo = CultureInfo.InvariantCulture;
                 csvr.Read();
                 csvr.ReadHeader();
 

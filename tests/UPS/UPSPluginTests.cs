@@ -3,6 +3,7 @@ namespace Com.CalvaZa.Tests.UPS
     using System;
     using System.Globalization;
     using System.IO;
+    using System.Threading;
     using System.Windows.Forms;
     using Com.CalvaZa.RemoteShip.Common;
     using Com.CalvaZa.Tests.Support;
@@ -19,10 +20,16 @@ namespace Com.CalvaZa.Tests.UPS
         }
 
         /// <summary>Fills the named controls of a dialog and clicks its OK button.</summary>
-        private static Action<Form> Fill(string fileName, string box = "fileNameTB")
+        private static Action<Form> Fill(string fileName, string box = "fileNameTB", string culture = null)
         {
             return f =>
             {
+                if (culture != null)
+                {
+                    // The UI thread's culture goes back when the action returns.
+                    Thread.CurrentThread.CurrentCulture = new CultureInfo(culture);
+                }
+
                 f.Controls[box].Text = fileName;
                 f.AcceptButton.PerformClick();
             };
@@ -49,6 +56,11 @@ namespace Com.CalvaZa.Tests.UPS
                 string[] log = File.ReadAllLines(Path.Combine(Application.StartupPath, "Logs", "upsexport.log"));
                 Assert.Equal(lines[1], log[log.Length - 2].Substring(15));
                 Assert.Equal(lines[2], log[log.Length - 1].Substring(15));
+
+                // Under a comma culture the weight keeps its '.'.
+                h.Select(1004);
+                h.Run(Plugin, "UPS Export", Fill(export, culture: "de-DE"));
+                Assert.Contains(",\"Y\",2.9,\"EMAIL\",", File.ReadAllLines(export)[1]);
 
                 // Only status-2 orders are taken with ExportFulFillOnly.
                 h.ShowOrders(1, ShipStatus.PendingShip);
@@ -77,7 +89,8 @@ namespace Com.CalvaZa.Tests.UPS
                 + "1003,N,1Z999AA10000000003,4.5,2024-06-03,21.70\r\n1005,Y,1Z999AA10000000005,1,2024-06-03,9\r\n,N,1Z999AA10000000000,1,2024-06-03,9\r\n");
             using (HostHarness h = HostHarness.Start())
             {
-                h.Run(Plugin, "UPS Import", Fill(import));
+                // Under a comma culture the file's '.' decimals still read as such.
+                h.Run(Plugin, "UPS Import", Fill(import, culture: "de-DE"));
 
                 Order order = h.ReadFromService(1003)[0];
                 Assert.Equal(ShipStatus.Shipped, order.ShipStatusId);
