@@ -287,35 +287,44 @@ namespace Com.CalvaZa.RemoteShip.Plugins.CanShipPlus {
 
             // Repeated manifest lines for one order are applied in turn, so the last line wins and
             // each is counted.
-            foreach(Shipment s in shipments) {
-                Order o = host.GetOriginalRowById(s.OrderId);
+            // A line whose date, weight or price does not parse stops the import with a message;
+            // the orders changed before it stay unsent in the host.
+            try {
+                foreach(Shipment s in shipments) {
+                    Order o = host.GetOriginalRowById(s.OrderId);
 
-                if (o != null) {
-                    // skip the shipped
-                    if (o.ShipStatusId != (byte)ShipStatus.Shipped || !importForm.SkipShipped) {
-                        o.ShipStatusId = (byte)ShipStatus.Shipped;
-                        o.TrackingNumber = s.TrackingNumber;
-                        // The manifest date must be exactly eight digits like 20240115; anything
-                        // else throws and ends the loop partway.
-                        DateTime shipDate = DateTime.ParseExact(s.ShipDate, "yyyyMMdd", null);
-                        o.ShippingDateLocal = shipDate;
-                        // ShippingDate is the local date shifted by the host's offset, so a zero
-                        // offset makes both equal.
-                        o.ShippingDate = shipDate.Add(host.TimeOffset);
-                        // Weight and price have a '.' decimal point. The weight is in the account's
-                        // unit: kilograms are turned back into pounds with the export's ratio, so
-                        // 5.00 becomes 11.00.
-                        o.ShippingWeightTotal = decimal.Parse(s.Weight, CultureInfo.InvariantCulture);
-                        if (!Settings.Default.IsPounds) {
-                            o.ShippingWeightTotal = Math.Round(o.ShippingWeightTotal * (decimal)2.2, 2);
+                    if (o != null) {
+                        // skip the shipped
+                        if (o.ShipStatusId != (byte)ShipStatus.Shipped || !importForm.SkipShipped) {
+                            o.ShipStatusId = (byte)ShipStatus.Shipped;
+                            o.TrackingNumber = s.TrackingNumber;
+                            // The manifest date must be exactly eight digits like 20240115;
+                            // anything else throws and ends the import at that line.
+                            DateTime shipDate = DateTime.ParseExact(s.ShipDate, "yyyyMMdd", null);
+                            o.ShippingDateLocal = shipDate;
+                            // ShippingDate is the local date shifted by the host's offset, so a
+                            // zero offset makes both equal.
+                            o.ShippingDate = shipDate.Add(host.TimeOffset);
+                            // Weight and price have a '.' decimal point. The weight is in the
+                            // account's unit: kilograms are turned back into pounds with the
+                            // export's ratio, so 5.00 becomes 11.00.
+                            o.ShippingWeightTotal = decimal.Parse(s.Weight, CultureInfo.InvariantCulture);
+                            if (!Settings.Default.IsPounds) {
+                                o.ShippingWeightTotal = Math.Round(o.ShippingWeightTotal * (decimal)2.2, 2);
+                            }
+                            // A manifest price of 10.00 with an exchange rate of 0.75 is stored as
+                            // 7.50.
+                            o.ShippingPriceTotal = decimal.Parse(s.Price, CultureInfo.InvariantCulture) * Settings.Default.ExchangeRate;
+
+                            updateCounter++;
                         }
-                        // A manifest price of 10.00 with an exchange rate of 0.75 is stored as
-                        // 7.50.
-                        o.ShippingPriceTotal = decimal.Parse(s.Price, CultureInfo.InvariantCulture) * Settings.Default.ExchangeRate;
-
-                        updateCounter++;
                     }
                 }
+            } catch (FormatException ex) {
+                host.ResumeThreads();
+                host.HideSplash();
+                host.ShowStopMessage("Error reading the manifest: " + ex.Message, "Import failed");
+                return;
             }
 
             host.ResumeThreads();

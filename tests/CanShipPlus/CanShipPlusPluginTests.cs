@@ -149,6 +149,12 @@ namespace Com.CalvaZa.Tests.CanShipPlus
                     var order = h.ReadFromService(1002)[0];
                     Assert.Equal(11m, order.ShippingWeightTotal);
                     Assert.Equal(6m, order.ShippingPriceTotal);
+
+                    // A line whose date does not parse stops the import with a message; nothing is sent.
+                    File.WriteAllLines(file, new[] { line("CP1004", "1.00", 1004, "5.00").Replace("20240512", "12.05.2024") });
+                    h.Run(Name, "Import Manifest", Dialog(file));
+                    Assert.Contains(h.Messages, m => m.StartsWith("Error reading the manifest: "));
+                    Assert.Null(h.ReadFromService(1004)[0].TrackingNumber);
                 }
             }
             finally
