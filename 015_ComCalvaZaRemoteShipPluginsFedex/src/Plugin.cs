@@ -241,31 +241,41 @@ namespace Com.CalvaZa.RemoteShip.Plugins.Fedex.ShipManager
                     // them. An id the host returns no order for is skipped.
                     host.ReadOrders(records.Select(x => x.OrderId).ToList<int>());
 
-                    foreach (Shipment record in records)
+                    try
                     {
-                        Order order = host.GetOriginalRowById(record.OrderId);
-                        if (order != null)
+                        foreach (Shipment record in records)
                         {
-                            // Unshipped orders are always updated. Already shipped ones are
-                            // overwritten only when SkipShipped is off.
-                            if (order.ShipStatusId != (Byte)ShipStatus.Shipped || !importForm.SkipShipped)
+                            Order order = host.GetOriginalRowById(record.OrderId);
+                            if (order != null)
                             {
-                                order.ShipStatusId = (Byte)ShipStatus.Shipped;
-                                order.TrackingNumber = record.TrackingNumber;
-                                // Weight and price have a '.' decimal point whatever the culture.
-                                // A weight, date or price that does not parse throws here. Orders
-                                // updated earlier in the loop keep their changes, and the steps
-                                // after the loop are not reached.
-                                order.ShippingWeightTotal = Decimal.Parse(record.Weight, CultureInfo.InvariantCulture);
-                                DateTime haShipDate = DateTime.Parse(record.ShipDate);
-                                order.ShippingDateLocal = haShipDate;
-                                // ShippingDateLocal keeps the file's date and ShippingDate adds
-                                // host.TimeOffset. For example, a date read as 00:00 with a 5-hour
-                                // offset is stored as 05:00.
-                                order.ShippingDate = haShipDate.Add(host.TimeOffset);
-                                order.ShippingPriceTotal = Decimal.Parse(record.Price, CultureInfo.InvariantCulture);
+                                // Unshipped orders are always updated. Already shipped ones are
+                                // overwritten only when SkipShipped is off.
+                                if (order.ShipStatusId != (Byte)ShipStatus.Shipped || !importForm.SkipShipped)
+                                {
+                                    order.ShipStatusId = (Byte)ShipStatus.Shipped;
+                                    order.TrackingNumber = record.TrackingNumber;
+                                    // Weight and price have a '.' decimal point whatever the
+                                    // culture. A weight, date or price that does not parse stops
+                                    // the import with a message: orders updated earlier in the loop
+                                    // keep their changes unsent, and the file is kept.
+                                    order.ShippingWeightTotal = Decimal.Parse(record.Weight, CultureInfo.InvariantCulture);
+                                    DateTime haShipDate = DateTime.Parse(record.ShipDate);
+                                    order.ShippingDateLocal = haShipDate;
+                                    // ShippingDateLocal keeps the file's date and ShippingDate
+                                    // adds host.TimeOffset. For example, a date read as 00:00 with
+                                    // a 5-hour offset is stored as 05:00.
+                                    order.ShippingDate = haShipDate.Add(host.TimeOffset);
+                                    order.ShippingPriceTotal = Decimal.Parse(record.Price, CultureInfo.InvariantCulture);
+                                }
                             }
                         }
+                    }
+                    catch (FormatException ex)
+                    {
+                        host.ResumeThreads();
+                        host.HideSplash();
+                        host.ShowStopMessage("Error reading import file: " + ex.Message, "Error reading import file.");
+                        return;
                     }
 
                     host.ResumeThreads();

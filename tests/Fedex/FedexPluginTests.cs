@@ -99,6 +99,13 @@ namespace Com.CalvaZa.Tests.Fedex
                 Assert.InRange(order.ShippingDate.Value, new DateTime(2024, 6, 2, 23, 59, 0), new DateTime(2024, 6, 3, 0, 1, 0));
                 Assert.Equal("OLD", h.ReadFromService(1005)[0].TrackingNumber);
                 Assert.False(File.Exists(import));
+
+                // A row whose weight does not parse stops the import with a message; nothing is sent, the file stays.
+                File.WriteAllText(import, "Order,Tracking,Date,Weight,Price\r\n1002,794600000002,2024-06-03,heavy,5\r\n");
+                h.Run(Plugin, "Import", f => ((Button)f.Controls["buttonOK"]).PerformClick());
+                Assert.Contains(h.Messages, m => m.StartsWith("Error reading import file: "));
+                Assert.Null(h.ReadFromService(1002)[0].TrackingNumber);
+                Assert.True(File.Exists(import));
             }
         }
     }
