@@ -124,12 +124,16 @@ namespace Com.CalvaZa.RemoteShip.Plugins.Gout
                         return;
                     }
 
-                    // Row 0 is treated as the header. The loop bound uses the physical row count,
-                    // so a sheet with blank rows in between stops before reaching the last rows,
-                    // and GetRow can return null for a gap.
-                    for (int rowIndex = 1; rowIndex < sheet.PhysicalNumberOfRows; rowIndex++)
+                    // Row 0 is treated as the header. The loop runs to the last row number, so
+                    // rows after a blank row are read too; GetRow returns null for a blank row,
+                    // which is skipped.
+                    for (int rowIndex = 1; rowIndex <= sheet.LastRowNum; rowIndex++)
                     {
                         HSSFRow row = (HSSFRow)sheet.GetRow(rowIndex);
+                        if (row == null)
+                        {
+                            continue;
+                        }
 
                         string cellOrderId = ReadCellString(row.GetCell(0));
                         // Only rows whose eighth column holds exactly "N" are imported; rows with
@@ -272,40 +276,51 @@ namespace Com.CalvaZa.RemoteShip.Plugins.Gout
             // The form is hidden before the file is written so it does not remain on screen during
             // the export.
             exportForm.Hide();
-            using (FileStream fs = new FileStream(exportForm.FileName, FileMode.Create, FileAccess.Write))
+            try
             {
-                using (StreamWriter sw = new StreamWriter(fs, Encoding.UTF8))
+                using (FileStream fs = new FileStream(exportForm.FileName, FileMode.Create, FileAccess.Write))
                 {
-                    sw.WriteLine("Order Number" + delim + "Custumer Number" + delim + "Company Name" + delim + "Customer Name" + delim + "Address 1" + delim + "Address 2"
-                        + delim + "Address 3" + delim + "Post Code" + delim + "City name" + delim + "Country code" + delim + "Telephone #" + delim + "Mobile tele #"
-                        + delim + "E-mail Address" + delim + "Qty Ordered" + delim + "Product Ordered" + delim + "shippingMethode");
-
-                    // Orders with no purchased items write no rows, yet are still counted in the
-                    // completion message.
-                    foreach (Order order in list)
+                    using (StreamWriter sw = new StreamWriter(fs, Encoding.UTF8))
                     {
-                        if (order.OrderItems != null && order.OrderItems.Count > 0)
+                        sw.WriteLine("Order Number" + delim + "Custumer Number" + delim + "Company Name" + delim + "Customer Name" + delim + "Address 1" + delim + "Address 2"
+                            + delim + "Address 3" + delim + "Post Code" + delim + "City name" + delim + "Country code" + delim + "Telephone #" + delim + "Mobile tele #"
+                            + delim + "E-mail Address" + delim + "Qty Ordered" + delim + "Product Ordered" + delim + "shippingMethode");
+
+                        // Orders with no purchased items write no rows, yet are still counted in the
+                        // completion message.
+                        foreach (Order order in list)
                         {
-                            var items = order.OrderItems.Where(x => x.ShipType == (byte)ItemType.Purchased);
-                            foreach (var item in items)
+                            if (order.OrderItems != null && order.OrderItems.Count > 0)
                             {
-                                // A package item is expanded into its purchased sub-items, each
-                                // its own row; the package line itself is not written.
-                                if (item.PackageItems != null && item.PackageItems.Count > 0)
+                                var items = order.OrderItems.Where(x => x.ShipType == (byte)ItemType.Purchased);
+                                foreach (var item in items)
                                 {
-                                    foreach (var subItem in item.PackageItems.Where(x => x.ShipType == (byte)ItemType.Purchased))
+                                    // A package item is expanded into its purchased sub-items, each
+                                    // its own row; the package line itself is not written.
+                                    if (item.PackageItems != null && item.PackageItems.Count > 0)
                                     {
-                                        sw.WriteLine(BuildRow(order, subItem));
+                                        foreach (var subItem in item.PackageItems.Where(x => x.ShipType == (byte)ItemType.Purchased))
+                                        {
+                                            sw.WriteLine(BuildRow(order, subItem));
+                                        }
                                     }
-                                }
-                                else
-                                {
-                                    sw.WriteLine(BuildRow(order, item));
+                                    else
+                                    {
+                                        sw.WriteLine(BuildRow(order, item));
+                                    }
                                 }
                             }
                         }
                     }
                 }
+            }
+            catch (IOException)
+            {
+                host.ShowStopMessage("Can't open file. Please make sure the files is not opened by other programs", "File open error");
+                // The form is shown again so the user can close the file or pick another.
+                exportForm.Show();
+                e.Cancel = true;
+                return;
             }
 
             host.ShowInfoMessage("Successfully exported " + list.Count + " orders.", "Export Completed");
@@ -365,7 +380,8 @@ namespace Com.CalvaZa.RemoteShip.Plugins.Gout
 
         /// <summary>
         /// Returns null for a missing cell; numeric cells are converted with the current culture,
-        /// which affects decimal separators later parsed.
+        /// which affects decimal separators later parsed. A formula cell is read by the type of its
+        /// cached result.
         /// </summary>
         string ReadCellString(ICell cell)
         {
@@ -375,7 +391,7 @@ namespace Com.CalvaZa.RemoteShip.Plugins.Gout
             }
             else
             {
-                switch (cell.CellType)
+                switch (cell.CellType == CellType.Formula ? cell.CachedFormulaResultType : cell.CellType)
                 {
                     case CellType.Numeric:
                         if (DateUtil.IsCellDateFormatted(cell))
@@ -386,9 +402,10 @@ namespace Com.CalvaZa.RemoteShip.Plugins.Gout
                         {
                             return cell.NumericCellValue.ToString();
                         }
+                    case CellType.Boolean:
+                        return cell.BooleanCellValue.ToString();
                     default:
-                        // Formula, boolean and error cells reach StringCellValue, which can throw
-                        // for non-string types.
+                        // Error cells reach StringCellValue, which throws for them.
                         return cell.StringCellValue;
                 }
             }

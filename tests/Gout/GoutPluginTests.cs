@@ -44,7 +44,11 @@ namespace Com.CalvaZa.Tests.Gout
                 {
                     var file = Path.Combine(dir, "gout.csv");
                     h.Select(1002);
-                    h.Run(Name, "Export", Dialog(file));
+                    // The file is open elsewhere at the first OK: the export says so and keeps
+                    // its dialog for another try once the file is closed.
+                    var held = new FileStream(file, FileMode.Create, FileAccess.ReadWrite, FileShare.None);
+                    h.Run(Name, "Export", Dialog(file), f => { held.Dispose(); ((Button)f.AcceptButton).PerformClick(); });
+                    Assert.Contains("Can't open file. Please make sure the files is not opened by other programs", h.Messages);
 
                     // The package's three sub-items each get a row; the package line and the
                     // gift wrapping (not a purchased item) do not.
@@ -85,12 +89,18 @@ namespace Com.CalvaZa.Tests.Gout
                 {
                     new[] { "Order", "", "Date", "Tracking", "Kilos", "", "", "Flag" },
                     new[] { "1001", "", "20240510143000", "GT1001", "2.5", "", "", "N" },
-                    new[] { "1003", "", "20240511090000", "GT1003", "1", "", "", "N" },
+                    null, // a blank row between data rows
                     new[] { "1005", "", "20240511090000", "GT1005", "1", "", "", "Y" },
-                    new[] { "1006", "", "20240511090000", "GT1006", "1", "", "", "N" }
+                    new[] { "1006", "", "20240511090000", "GT1006", "1", "", "", "N" },
+                    new[] { "1003", "", "20240511090000", "GT1003", "1", "", "", "N" }
                 };
                 for (int r = 0; r < rows.Length; r++)
                 {
+                    if (rows[r] == null)
+                    {
+                        continue;
+                    }
+
                     var row = sheet.CreateRow(r);
                     for (int c = 0; c < rows[r].Length; c++)
                     {
