@@ -156,12 +156,16 @@ namespace Com.CalvaZa.RemoteShip.Plugins.TalbeVan
                         return;
                     }
 
-                    // Row 0 is treated as a header row. The loop counts physical rows, so if the
-                    // sheet has blank rows in between, rows at the end may not be read, and GetRow
-                    // can return null for a gap.
-                    for (int i = 1; i < sheet.PhysicalNumberOfRows; i++)
+                    // Row 0 is treated as a header row. The loop runs to the last row number, so
+                    // rows after a blank row are read too; GetRow returns null for a blank row,
+                    // which is skipped.
+                    for (int i = 1; i <= sheet.LastRowNum; i++)
                     {
                         HSSFRow row = (HSSFRow)sheet.GetRow(i);
+                        if (row == null)
+                        {
+                            continue;
+                        }
                         var orderId = ReadCellString(row.GetCell(1));
                         if (!string.IsNullOrEmpty(orderId))
                         {
@@ -255,10 +259,9 @@ namespace Com.CalvaZa.RemoteShip.Plugins.TalbeVan
                 case CellType.Numeric:
                     if (DateUtil.IsCellDateFormatted(cell))
                     {
-                        // A date-formatted cell becomes text in the current culture's format. That
-                        // text only parses if it happens to match yyyyMMdd, so such rows are
-                        // normally dropped.
-                        return cell.DateCellValue.ToString();
+                        // A date-formatted cell becomes text in the yyyyMMdd form that the ship
+                        // date column is parsed with.
+                        return cell.DateCellValue.ToString("yyyyMMdd");
                     }
                     else
                     {
@@ -412,10 +415,22 @@ namespace Com.CalvaZa.RemoteShip.Plugins.TalbeVan
             }
 
             // Write out the workbook and close it
-            using (FileStream fs = new FileStream(fileName, FileMode.Create))
+            try
             {
-                workbook.Write(fs);
-                fs.Close();
+                using (FileStream fs = new FileStream(fileName, FileMode.Create))
+                {
+                    workbook.Write(fs);
+                    fs.Close();
+                }
+            }
+            catch (IOException)
+            {
+                host.ShowStopMessage("Can't open file. Please make sure the files is not opened by other programs", "File open error");
+                // The dialog was hidden above; it is shown again so the user can close the file or
+                // pick another.
+                exportForm.Show();
+                e.Cancel = true;
+                return;
             }
             // The count here is of orders, not of rows written. It also includes orders that had
             // no items and wrote no rows.

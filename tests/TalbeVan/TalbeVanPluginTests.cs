@@ -45,7 +45,11 @@ namespace Com.CalvaZa.Tests.TalbeVan
                     });
                     var file = Path.Combine(dir, "edi.xls");
                     h.Select(1001, 1004);
-                    h.Run(Name, "Export", Dialog(file));
+                    // The file is open elsewhere at the first OK: the export says so and keeps
+                    // its dialog for another try once the file is closed.
+                    var held = new FileStream(file, FileMode.Create, FileAccess.ReadWrite, FileShare.None);
+                    h.Run(Name, "Export", Dialog(file), f => { held.Dispose(); ((Button)f.AcceptButton).PerformClick(); });
+                    Assert.Contains("Can't open file. Please make sure the files is not opened by other programs", h.Messages);
 
                     ISheet sheet;
                     using (var fs = File.OpenRead(file))
@@ -99,11 +103,17 @@ namespace Com.CalvaZa.Tests.TalbeVan
                 {
                     new[] { "", "Order", "", "Date", "Tracking" },
                     new[] { "", "1003", "", "20240513", "TV1003" },
-                    new[] { "", "1005", "", "20240514", "TV1005" },
-                    new[] { "", "1001", "", "20240514", "TV1001" }
+                    null, // a blank row between data rows
+                    new[] { "", "1001", "", "20240514", "TV1001" },
+                    new[] { "", "1005", "", "20240514", "TV1005" }
                 };
                 for (int r = 0; r < rows.Length; r++)
                 {
+                    if (rows[r] == null)
+                    {
+                        continue;
+                    }
+
                     var row = sheet.CreateRow(r);
                     for (int c = 0; c < rows[r].Length; c++)
                     {
