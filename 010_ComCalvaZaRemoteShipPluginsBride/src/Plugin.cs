@@ -276,13 +276,14 @@ namespace Com.CalvaZa.RemoteShip.Plugins.BrideTor
                         return;
                     }
 
-                    // Row 0 is the header and is skipped. The loop bound uses
-                    // PhysicalNumberOfRows, which counts rows that exist; if the sheet has gaps,
-                    // GetRow can return null for an index below the bound and later rows are never
-                    // reached.
-                    for (int i = 1; i < sheet.PhysicalNumberOfRows; i++)
+                    // Row 0 is the header and is skipped. The loop runs to the last row number,
+                    // so rows after a blank row are read too; GetRow returns null for a blank row,
+                    // which is skipped.
+                    for (int i = 1; i <= sheet.LastRowNum; i++)
                     {
                         HSSFRow row = (HSSFRow)sheet.GetRow(i);
+                        if (row == null)
+                            continue;
                         string idString = ReadCellString(row.GetCell(2));
                         string shipDateString = ReadCellString(row.GetCell(13));
 
@@ -362,7 +363,8 @@ namespace Com.CalvaZa.RemoteShip.Plugins.BrideTor
             if (cell == null)
                 return null;
 
-            switch (cell.CellType)
+            // A formula cell is read by the type of its cached result.
+            switch (cell.CellType == CellType.Formula ? cell.CachedFormulaResultType : cell.CellType)
             {
                 case CellType.Numeric:
                     // Date-formatted numeric cells come back through DateTime.ToString, so
@@ -372,8 +374,11 @@ namespace Com.CalvaZa.RemoteShip.Plugins.BrideTor
                         return cell.DateCellValue.ToString();
                     else
                         return cell.NumericCellValue.ToString();
+                case CellType.Boolean:
+                    return cell.BooleanCellValue.ToString();
                 default:
-                    // Every other cell type goes through StringCellValue.
+                    // Every other cell type goes through StringCellValue, which throws for an
+                    // error cell.
                     return cell.StringCellValue;
             }
         }

@@ -61,11 +61,13 @@ namespace Com.CalvaZa.Tests.BrideTor
             var book = new HSSFWorkbook();
             ISheet sheet = book.CreateSheet();
             sheet.CreateRow(0).CreateCell(2).SetCellValue("Order ID");
-            int r = 1;
-            foreach (int id in new[] { 1001, 1003, 1005 })
+            int[] ids = { 1001, 0, 1005, 1003 }; // 0: a blank row between data rows
+            for (int r = 1; r <= ids.Length; r++)
             {
-                IRow row = sheet.CreateRow(r++);
-                row.CreateCell(2).SetCellValue(id);
+                if (ids[r - 1] == 0)
+                    continue;
+                IRow row = sheet.CreateRow(r);
+                row.CreateCell(2).SetCellValue(ids[r - 1]);
                 row.CreateCell(13).SetCellValue("2024-05-20 10:00");
             }
             using (var fs = File.Create(file)) book.Write(fs);
