@@ -1578,7 +1578,7 @@ namespace Com.CalvaZa.RemoteShip.Plugins.Dazzle
                 if (!this._transactionDateTime.HasValue)
                     return null;
 
-                return String.Format("{0:yyyyMMddHHmmss}", this._transactionDateTime.Value);
+                return String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0:yyyyMMddHHmmss}", this._transactionDateTime.Value);
             }
             // A null or empty element leaves any previously parsed value in place rather than
             // clearing it.
@@ -1624,7 +1624,7 @@ namespace Com.CalvaZa.RemoteShip.Plugins.Dazzle
                 if (!this._postmarkDate.HasValue)
                     return null;
 
-                return String.Format("{0:yyyyMMdd}", this._postmarkDate.Value);
+                return String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0:yyyyMMdd}", this._postmarkDate.Value);
             }
             // Null or empty leaves the current value unchanged.
             set

@@ -149,11 +149,13 @@ namespace Com.CalvaZa.RemoteShip.Plugins.Dazzle
             // concatenation. The designer wires this handler to both folder text boxes, so the
             // layout folder is normalized the same way. After the append the text ends in a
             // backslash, so the re-entrant TextChanged call stops. Example: "C:\Dazzle" becomes
-            // "C:\Dazzle\".
+            // "C:\Dazzle\". Setting Text puts the caret at the start, so it is put back before the
+            // added backslash, where typing goes on.
             TextBox folderTB = (TextBox)sender;
             if (!string.IsNullOrEmpty(folderTB.Text) && folderTB.Text.Substring(folderTB.Text.Length - 1, 1) != "\\")
             {
                 folderTB.Text += "\\";
+                folderTB.SelectionStart = folderTB.Text.Length - 1;
             }
         }
 

@@ -129,7 +129,7 @@ namespace Com.CalvaZa.RemoteShip.Plugins.Dazzle
         public static DazzleLayout FromXml(string xml)
         {
             // Remove newlines
-            xml.Replace(Environment.NewLine, string.Empty);
+            xml = xml.Replace(Environment.NewLine, string.Empty);
             XmlSerializer serializer = new XmlSerializer(typeof(DazzleLayout));
             // Input containing a DOCTYPE is rejected with an exception, and no external resources
             // are resolved while reading.

@@ -58,14 +58,13 @@ namespace Com.CalvaZa.RemoteShip.Plugins.Dazzle
                 PartnerId = "'PARTNER_ID'",
             };
 
+            CultureInfo callerCulture = Thread.CurrentThread.CurrentCulture;
             // Every mail class that Domestic or International can hold needs an entry in this map.
-            // Otherwise the indexer lookup at the layout assignment fails for that order.
+            // Otherwise the indexer lookup at the layout assignment fails for the first order.
             foreach (Order order in orders)
             {
-                // The thread culture is switched per order and never restored. An order with no
-                // Culture therefore keeps the previous order's culture, and the caller's thread is
-                // left on the last order's culture, which affects any later number or date
-                // formatting.
+                // The thread culture is switched per order; an order with no Culture keeps the
+                // previous order's. The caller's culture is set back after the last order.
                 if (!string.IsNullOrEmpty(order.ShippingCountry.Culture))
                 {
                     Thread.CurrentThread.CurrentCulture = new CultureInfo(order.ShippingCountry.Culture);
@@ -123,11 +122,12 @@ namespace Com.CalvaZa.RemoteShip.Plugins.Dazzle
                 }
 
                 package.MailClass = isInternational ? Settings.Default.International : Settings.Default.Domestic;
-                // Layout is a single field on the whole batch, so each order overwrites it and the
-                // last order's mail class decides the layout for every package. For example, a US
-                // order followed by a foreign one prints the whole batch with the international
-                // layout.
-                dazzleLayout.Layout = Path.Combine(Settings.Default.LayoutFolder, Settings.Default.MailLayouts[package.MailClass]);
+                // Layout is a single field on the whole batch: the first order's mail class decides
+                // it, as the export form shows and edits that order's package and its layout.
+                if (dazzleLayout.Layout == null)
+                {
+                    dazzleLayout.Layout = Path.Combine(Settings.Default.LayoutFolder, Settings.Default.MailLayouts[package.MailClass]);
+                }
                 package.PackageType = Settings.Default.Packaging;
                 package.Stealth = Settings.Default.Stealth ? TrueFalse.TRUE : TrueFalse.FALSE;
                 package.DateAdvance = 0;
@@ -197,6 +197,7 @@ namespace Com.CalvaZa.RemoteShip.Plugins.Dazzle
                 }
             }
 
+            Thread.CurrentThread.CurrentCulture = callerCulture;
             return dazzleLayout;
         }
 

@@ -199,20 +199,25 @@ namespace Com.CalvaZa.RemoteShip.Plugins.Dazzle
                     Arguments = "\"" + tempPath + fileName + "\""
                 };
 
+                // Waits only for the exact output file name of this run; set up before the program
+                // starts, so a result written at once is not missed.
+                watcher = new FileSystemWatcher(tempPath, output);
+                watcher.Created += watcher_Created;
+                watcher.EnableRaisingEvents = true;
+
                 try
                 {
-                    Process.Start(StartInfo);
+                    // The process handle is not kept: the result file tells when DAZzle is done.
+                    Process.Start(StartInfo).Dispose();
                 }
                 catch (Exception ex)
                 {
-                    // A start failure is only logged, and the watcher below is set up anyway.
+                    // No result can come, so the wait ends and the form is editable again.
+                    StopFileWatcher();
                     host.LogError("Dazzle plugin error - start processing error", ex);
+                    host.ShowStopMessage("DAZzle could not be started: " + ex.Message, "DAZzle Export");
+                    exportForm.ShowProccess(false);
                 }
-
-                // Waits only for the exact output file name of this run.
-                watcher = new FileSystemWatcher(tempPath, output);
-                watcher.EnableRaisingEvents = true;
-                watcher.Created += watcher_Created;
             }
         }
 
@@ -315,9 +320,9 @@ namespace Com.CalvaZa.RemoteShip.Plugins.Dazzle
                 }
 
                 //clear in and out xml files
-                File.Delete(package.OutputFile);
+                File.Delete(e.FullPath);
                 // Works out the input file name from the output name through the shared GUID.
-                File.Delete(package.OutputFile.Replace("-out", "-in"));
+                File.Delete(e.FullPath.Replace("-out", "-in"));
             }
             catch (Exception ex)
             {

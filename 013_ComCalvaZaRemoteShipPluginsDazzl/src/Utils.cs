@@ -158,7 +158,8 @@ namespace Com.CalvaZa.RemoteShip.Plugins.Dazzle
 
         /// <summary>
         /// Maps English region names to two-letter ISO codes, sorted by ordinal name; many cultures
-        /// share a region, so only the first one seen is kept.
+        /// share a region, so only the first one seen is kept. The region is made from the culture
+        /// name, as many specific cultures have no locale id of their own (LCID 4096).
         /// </summary>
         public static SortedDictionary<string, string> GetCountryDict()
         {
@@ -166,7 +167,7 @@ namespace Com.CalvaZa.RemoteShip.Plugins.Dazzle
             SortedDictionary<string, string> counties = new SortedDictionary<string, string>(StringComparer.Ordinal);
             foreach (var culture in cultures)
             {
-                var region = new RegionInfo(culture.LCID);
+                var region = new RegionInfo(culture.Name);
                 if (!counties.ContainsKey(region.EnglishName))
                 {
                     counties.Add(region.EnglishName, region.TwoLetterISORegionName);

@@ -67,7 +67,16 @@ namespace Com.CalvaZa.Tests.Dazzle
                     {
                         Click(f, "selectPFBtn");
                         Assert.Equal(Program + "\\", f.Controls.Find("programFolderTB", true)[0].Text);
-                        f.Controls.Find("layoutFolderTB", true)[0].Text = layouts;
+
+                        // The layout folder is typed, key by key, and gets its backslash too.
+                        TextBox layoutFolder = (TextBox)f.Controls.Find("layoutFolderTB", true)[0];
+                        layoutFolder.Clear();
+                        foreach (char c in layouts)
+                        {
+                            layoutFolder.SelectedText = c.ToString();
+                        }
+
+                        Assert.Equal(layouts + "\\", layoutFolder.Text);
                         ((CheckBox)f.Controls.Find("printPackageDetailInformationCB", true)[0]).Checked = false;
                         Click(f, "okBtn");
                     },
@@ -140,6 +149,20 @@ namespace Com.CalvaZa.Tests.Dazzle
                 Order order = h.ReadFromService(1006)[0];
                 Assert.Equal(ShipStatus.Open, order.ShipStatusId);
                 Assert.Null(order.TrackingNumber);
+
+                // A program folder without DAZzle: the error shows and the form no longer waits.
+                h.Run(Plugin, "Configure", f =>
+                {
+                    f.Controls.Find("programFolderTB", true)[0].Text = Path.Combine(Path.GetTempPath(), "no-dazzle");
+                    Click(f, "okBtn");
+                });
+                h.Run(Plugin, "DAZzle Ship", f =>
+                {
+                    Click(f, "exportBtn");
+                    Assert.Contains(h.Messages, m => m.StartsWith("DAZzle could not be started"));
+                    Assert.True(f.Controls.Find("inputPanel", true)[0].Enabled);
+                    Click(f, "closeBtn");
+                });
             }
         }
 
@@ -177,6 +200,15 @@ namespace Com.CalvaZa.Tests.Dazzle
                 Assert.Equal(2, (int)package.Element("CustomsQuantity3"));
                 Assert.Equal(12.0m, (decimal)package.Element("CustomsValue3"));
                 Assert.Equal("9503.00", (string)package.Element("CustomsHTS3"));
+
+                // A batch of a US and a German order takes the layout of the first, whose package the form shows.
+                h.ShowOrders(2, ShipStatus.Open);
+                h.Select(1006, 1010);
+                h.Run(Plugin, "DAZzle Ship", f =>
+                {
+                    Assert.EndsWith("Click n Ship Label.lyt", ((ExportForm)f).DazzleLayout.Layout);
+                    Click(f, "closeBtn");
+                });
             }
         }
     }
