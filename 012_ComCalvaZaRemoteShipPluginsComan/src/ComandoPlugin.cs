@@ -308,9 +308,10 @@ namespace Com.CalvaZa.RemoteShip.Plugins.Comando
             }
             catch (Exception ex)
             {
-                // A write failure is only logged, so the user sees no message, and files already
-                // opened stay on disk partly written.
+                // A write failure is logged and shown; files already opened stay on disk partly
+                // written.
                 host.LogError("Export plugin error - writing to file error", ex);
+                host.ShowWarningMessage(ex.Message, "Export Error");
                 return;
             }
             finally
@@ -364,6 +365,7 @@ namespace Com.CalvaZa.RemoteShip.Plugins.Comando
                 importForm.Closing += importForm_Closing;
                 importForm.ShowDialog();
                 importForm.Closing -= importForm_Closing;
+                importForm.Dispose();
             }
         }
 
@@ -382,7 +384,19 @@ namespace Com.CalvaZa.RemoteShip.Plugins.Comando
                 return;
             }
 
-            List<Shipment> shiplist = ReadShipments(importForm.FileName);
+            List<Shipment> shiplist = null;
+            try
+            {
+                shiplist = ReadShipments(importForm.FileName);
+            }
+            catch (Exception ex)
+            {
+                // A missing or locked file is reported, and the dialog stays open for another.
+                host.ShowWarningMessage("Cannot read the file: " + ex.Message, "Invalid file name");
+                e.Cancel = true;
+                return;
+            }
+
             if (shiplist == null || shiplist.Count == 0)
             {
                 host.ShowWarningMessage("There is no data to import", "No data");

@@ -78,13 +78,17 @@ namespace Com.CalvaZa.Tests.Comando
             string file = Path.Combine(dir, "in.csv");
             File.WriteAllText(file, "7-001-002,1003\n7-005-005,1005\n");
 
+            Func<string, Action<Form>> pick = name => form =>
+            {
+                Find<TextBox>(form, "fileNameTB").Text = name;
+                form.AcceptButton.PerformClick();
+            };
+
             using (var h = HostHarness.Start(data))
             {
-                h.Run(Plugin, "Import", form =>
-                {
-                    Find<TextBox>(form, "fileNameTB").Text = file;
-                    form.AcceptButton.PerformClick();
-                });
+                // A file that does not exist is reported and the dialog stays open for another.
+                h.Run(Plugin, "Import", pick(Path.Combine(dir, "missing.csv")), pick(file));
+                Assert.Contains(h.Messages, m => m.StartsWith("Cannot read the file: "));
 
                 var orders = h.ReadFromService(1003, 1005).ToDictionary(o => o.Id);
                 Assert.Equal("7001002", orders[1003].TrackingNumber);
