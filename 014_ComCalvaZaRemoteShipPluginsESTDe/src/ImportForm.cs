@@ -37,7 +37,7 @@ namespace Com.CalvaZa.RemoteShip.Plugins.ESTDesktop
         }
 
         /// <summary>
-        /// When true, only orders already exported or shipped are updated.
+        /// When true, only orders already exported are updated; shipped ones are skipped.
         /// </summary>
         public bool SkipShipped
         {
@@ -113,7 +113,7 @@ namespace Com.CalvaZa.RemoteShip.Plugins.ESTDesktop
             this.skipShippedCheckBox.Name = "skipShippedCheckBox";
             this.skipShippedCheckBox.Size = new System.Drawing.Size(300, 18);
             this.skipShippedCheckBox.TabIndex = 2;
-            this.skipShippedCheckBox.Text = "Only exported or shipped orders";
+            this.skipShippedCheckBox.Text = "Only exported orders, skip shipped ones";
             // 
             // saveChangesCheckBox
             // 

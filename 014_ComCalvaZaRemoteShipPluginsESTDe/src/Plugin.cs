@@ -438,10 +438,10 @@ namespace Com.CalvaZa.RemoteShip.Plugins.ESTDesktop
 
 					if (req != null)
 					{
-						// With SkipShipped set, only orders whose status is Shipped or
-						// TransmittedToWarehouse are updated. With it cleared, every matched order
-						// is updated whatever its status.
-						if (((order.ShipStatusId == (byte)EShipStatus.Shipped || order.ShipStatusId == (byte)EShipStatus.TransmittedToWarehouse) && importForm.SkipShipped) || !importForm.SkipShipped)
+						// With SkipShipped set, only orders whose status is TransmittedToWarehouse
+						// are updated, and shipped ones are skipped. With it cleared, every matched
+						// order is updated whatever its status.
+						if ((order.ShipStatusId == (byte)EShipStatus.TransmittedToWarehouse && importForm.SkipShipped) || !importForm.SkipShipped)
 						{
 							order.ShipStatusId = (byte)EShipStatus.CompletedExternally;
 							order.TrackingNumber = req.DeliverySpecification.Reference.ItemId;

@@ -70,13 +70,18 @@ namespace Com.CalvaZa.Tests.ESTDesktop
         [Fact]
         public void ImportCompletesExportedOrdersAndReportsAFileThatIsNotEstXml()
         {
+            JObject data = JObject.Parse(File.ReadAllText(HostHarness.SampleData));
+            ((JObject)data["Orders"]["1"].First(o => (int)o["Id"] == 1004)).Merge(JObject.FromObject(new { ShipStatusId = 10, TrackingNumber = "7023210039414000" }));
+            string dataFile = Path.Combine(this.dir, "data.json");
+            File.WriteAllText(dataFile, data.ToString());
             string import = Path.Combine(this.dir, "reconciled.xml");
             File.WriteAllText(import, "<delivery-requests>" + Request(1003, "7023210039414604", "Tue, 14 May 2024 16:05:00 -0400")
-                + Request(1005, "7023210039414605", "14/05/2024") + Request(1001, "7023210039414601", "Tue, 14 May 2024 16:05:00 -0400") + "</delivery-requests>");
+                + Request(1005, "7023210039414605", "14/05/2024") + Request(1001, "7023210039414601", "Tue, 14 May 2024 16:05:00 -0400")
+                + Request(1004, "7023210039414606", "Tue, 14 May 2024 16:05:00 -0400") + "</delivery-requests>");
             string other = Path.Combine(this.dir, "other.xml");
             File.WriteAllText(other, "<orders><order id=\"1003\" /></orders>");
 
-            using (HostHarness h = HostHarness.Start())
+            using (HostHarness h = HostHarness.Start(dataFile))
             {
                 DateTime start = DateTime.Now;
                 h.Run(Plugin, "Import", FileDialog(import));
@@ -89,11 +94,12 @@ namespace Com.CalvaZa.Tests.ESTDesktop
                 DateTime shipped = new DateTimeOffset(2024, 5, 14, 16, 5, 0, TimeSpan.FromHours(-4)).LocalDateTime + h.Host.TimeOffset;
                 Assert.InRange(order.ShippingDate.Value, shipped.AddSeconds(-5), shipped.AddSeconds(5));
 
-                // A reconcile date that doesn't parse leaves today's; an order not yet exported is skipped.
+                // A reconcile date that doesn't parse leaves today's; an order not yet exported or already shipped is skipped.
                 order = h.ReadFromService(1005)[0];
                 Assert.Equal("7023210039414605", order.TrackingNumber);
                 Assert.InRange(order.ShippingDate.Value - h.Host.TimeOffset, start.AddSeconds(-5), DateTime.Now.AddSeconds(5));
                 Assert.Null(h.ReadFromService(1001)[0].TrackingNumber);
+                Assert.Equal("7023210039414000", h.ReadFromService(1004)[0].TrackingNumber);
 
                 h.Run(Plugin, "Import", FileDialog(other));
                 Assert.Contains(h.Messages, m => m.StartsWith("Error Parsing Est file: "));
