@@ -122,6 +122,9 @@ namespace Com.CalvaZa.RemoteShip.Plugins.UPSConnect
                         CultureInfo currentCulture = Thread.CurrentThread.CurrentCulture;
                         try
                         {
+                            // Weights are written with a '.' decimal point whatever the machine's
+                            // culture; the culture is restored below.
+                            Thread.CurrentThread.CurrentCulture = CultureInfo.InvariantCulture;
                             fs = new FileStream(exportForm.FileName, FileMode.Create, FileAccess.Write);
                             // ASCII encoding replaces any character outside ASCII in names and
                             // addresses with '?'.
@@ -384,6 +387,7 @@ namespace Com.CalvaZa.RemoteShip.Plugins.UPSConnect
                         }
                         finally
                         {
+                            Thread.CurrentThread.CurrentCulture = currentCulture;
                             if (sw != null)
                             {
                                 sw.Close();
@@ -496,7 +500,7 @@ namespace Com.CalvaZa.RemoteShip.Plugins.UPSConnect
                 // The timestamp prefix is built from the current local time, so each import gives
                 // the file a new name. Example: "track.csv" imported in a folder becomes dir +
                 // "<timestamp>_track.csv".
-                fileTargetName = DateTime.Now.ToString("yyyyMMddmmsshhh") + "_" + fileTargetName;
+                fileTargetName = DateTime.Now.ToString("yyyyMMddHHmmss") + "_" + fileTargetName;
 
                 // The rename runs after the order updates and after TransmitUpdates. If the move
                 // throws, for example because the target name already exists, the orders have
