@@ -3,6 +3,7 @@ using CsvHelper;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Globalization;
 using System.IO;
 using System.Reflection;
 using System.Text;
@@ -113,6 +114,7 @@ namespace Com.CalvaZa.RemoteShip.Plugins.WorldEase
                 exportForm.Closing += new CancelEventHandler(exportForm_Closing);
                 exportForm.ShowDialog();
                 exportForm.Closing -= new CancelEventHandler(exportForm_Closing);
+                exportForm.Dispose();
             }
             else
             {
@@ -136,6 +138,7 @@ namespace Com.CalvaZa.RemoteShip.Plugins.WorldEase
                 importForm.Closing += new CancelEventHandler(importForm_Closing);
                 importForm.ShowDialog();
                 importForm.Closing -= new CancelEventHandler(importForm_Closing);
+                importForm.Dispose();
             }
         }
 
@@ -152,6 +155,7 @@ namespace Com.CalvaZa.RemoteShip.Plugins.WorldEase
                 importLandForm.Closing += new CancelEventHandler(importLandForm_Closing);
                 importLandForm.ShowDialog();
                 importLandForm.Closing -= new CancelEventHandler(importLandForm_Closing);
+                importLandForm.Dispose();
             }
         }
 
@@ -297,22 +301,20 @@ namespace Com.CalvaZa.RemoteShip.Plugins.WorldEase
                                         cnt++;
                                         // Only the quoted fields are wrapped in quotes, and no
                                         // field is escaped. A quote or comma inside a name or
-                                        // address changes the column layout. The weight, the
-                                        // customer id and the total are written with the current
-                                        // culture, so a comma decimal separator splits these
-                                        // columns too.
-                                        swHeaders.WriteLine(order.Id.ToString() + ",\"" + String.Format("{0:g}", order.Date) + "\",\"" + order.ShippingName + "\",\"" + order.ShippingCompanyName + "\",\"" + order.ShippingAddressLine1 + "\",\"" + order.ShippingAddressLine2 + "\",\"" + order.ShippingAddressLine3 + "\",\"" + order.ShippingCity + "\",\"" + order.ShippingRegion + "\",\"" + order.ShippingPostalCode + "\",\"" + order.ShippingCountry.Code + "\",\"" + order.ShippingPhoneNumber + "\",\"" + order.ShippingEmail + "\",\"" + order.ShippingCode + "\",\"Y\"," + order.ShippingWeightTotal.ToString() + ",\"EMAIL\",\"" + WorldEase.Properties.Settings.Default.ShipperAcountNumber + "\",\"" + WorldEase.Properties.Settings.Default.PackageDescription + "\"," + order.CustomerId + "," + order.OrderTotal.ToString());
+                                        // address changes the column layout. The weight and the
+                                        // total are written with a '.' decimal point whatever the
+                                        // culture.
+                                        swHeaders.WriteLine(order.Id.ToString() + ",\"" + String.Format("{0:g}", order.Date) + "\",\"" + order.ShippingName + "\",\"" + order.ShippingCompanyName + "\",\"" + order.ShippingAddressLine1 + "\",\"" + order.ShippingAddressLine2 + "\",\"" + order.ShippingAddressLine3 + "\",\"" + order.ShippingCity + "\",\"" + order.ShippingRegion + "\",\"" + order.ShippingPostalCode + "\",\"" + order.ShippingCountry.Code + "\",\"" + order.ShippingPhoneNumber + "\",\"" + order.ShippingEmail + "\",\"" + order.ShippingCode + "\",\"Y\"," + order.ShippingWeightTotal.ToString(CultureInfo.InvariantCulture) + ",\"EMAIL\",\"" + WorldEase.Properties.Settings.Default.ShipperAcountNumber + "\",\"" + WorldEase.Properties.Settings.Default.PackageDescription + "\"," + order.CustomerId + "," + order.OrderTotal.ToString(CultureInfo.InvariantCulture));
                                         if (order.OrderItems != null && order.OrderItems.Count > 0)
                                         {
-                                            // This loop writes every item and package item,
-                                            // whatever its ShipType. Items with a ShipType other
-                                            // than 0 were skipped by the check above, so their
-                                            // harmonization fields can be empty here.
-                                            foreach (OrderItem item in order.OrderItems)
+                                            // Like the check above, this loop writes only the
+                                            // items and package items with ShipType 0, whose
+                                            // harmonization fields were checked.
+                                            foreach (OrderItem item in order.OrderItems.Where(x => x.ShipType == 0))
                                             {
                                                 if (item.PackageItems != null && item.PackageItems.Count > 0)
                                                 {
-                                                    foreach (OrderItem pi in item.PackageItems)
+                                                    foreach (OrderItem pi in item.PackageItems.Where(x => x.ShipType == 0))
                                                     {
                                                         // accountNumber is always passed as null here, so
                                                         // the Shipper_Number column of every invoice row is
@@ -348,9 +350,9 @@ namespace Com.CalvaZa.RemoteShip.Plugins.WorldEase
                                     }
                                 }
                             }
-                            catch
+                            catch (Exception ex)
                             {
-                                throw;
+                                host.ShowStopMessage("The export failed: " + ex.Message, "Export is incomplete.");
                             }
                             finally
                             {
@@ -407,18 +409,16 @@ namespace Com.CalvaZa.RemoteShip.Plugins.WorldEase
                 {
                     hPrice = (decimal)item.HarmonizationPrice;
                 }
-                // HarmonizationCode is used without a null check. For an item that skipped the
-                // check above, a null code throws here. For example, "8471.30-00 10" becomes
-                // "84713000" + "10" = "847130000010".
+                // HarmonizationCode was checked for every item written. For example,
+                // "8471.30-00 10" becomes "84713000" + "10" = "847130000010".
                 hCode = item.HarmonizationCode.Replace(".", "").Replace("-", "").Replace(" ", "");
                 hCountry = item.HarmonizationCountryOrigin;
 
                 sb.Append(hCountry + ",");
                 sb.Append(item.Quantity.ToString() + ",");
                 sb.Append("Each,");
-                // When the price is null it is written as 0. The value uses the current culture's
-                // decimal format.
-                sb.Append(hPrice.ToString() + ",");
+                // When the price is null it is written as 0, with a '.' decimal point.
+                sb.Append(hPrice.ToString(CultureInfo.InvariantCulture) + ",");
                 // SKU is used without a null check. A null SKU throws here.
                 sb.Append(item.SKU.ToString() + ",");
                 sb.Append(",");
@@ -475,16 +475,15 @@ namespace Com.CalvaZa.RemoteShip.Plugins.WorldEase
                                     // only mark an order as delivered when the order already
                                     // carries the same tracking number, for example from an
                                     // earlier shipment import.
-                                    if (row.TrackingNumber == land.TrackingNumber)
+                                    // A record whose date or time doesn't parse is skipped.
+                                    // For example, date "20240105" and time "143007" give
+                                    // 2024-01-05 14:30:07.
+                                    DateTime dt, dt1;
+                                    if (row.TrackingNumber == land.TrackingNumber
+                                        && DateTime.TryParseExact(land.PackageActivityDate, "yyyyMMdd", null, DateTimeStyles.None, out dt)
+                                        && DateTime.TryParseExact(land.PackageActivityTime, "HHmmss", null, DateTimeStyles.None, out dt1))
                                     {
                                         row.ShipStatusId = 10;
-                                        // These parses are not inside a try, so a malformed date
-                                        // or time in one record throws out of the Closing handler
-                                        // after some rows have already been changed. For example,
-                                        // date "20240105" and time "143007" give 2024-01-05
-                                        // 14:30:07.
-                                        DateTime dt = DateTime.ParseExact(land.PackageActivityDate, "yyyyMMdd", null);
-                                        DateTime dt1 = DateTime.ParseExact(land.PackageActivityTime, "HHmmss", null);
                                         dt = dt.AddHours(dt1.Hour);
                                         dt = dt.AddMinutes(dt1.Minute);
                                         dt = dt.AddSeconds(dt1.Second);

@@ -4,6 +4,7 @@ namespace Com.CalvaZa.Tests.WorldEase
     using System.Globalization;
     using System.IO;
     using System.Linq;
+    using System.Threading;
     using System.Windows.Forms;
     using Com.CalvaZa.RemoteShip.Common;
     using Com.CalvaZa.Tests.Support;
@@ -46,23 +47,43 @@ namespace Com.CalvaZa.Tests.WorldEase
         [Fact]
         public void ExportWritesCompleteOrdersOnlyAndNeedsTwoFileNames()
         {
-            // Order 1004 lacks an item's harmonization code.
-            string dataFile = this.Data(o => o[3]["OrderItems"][1]["HarmonizationCode"] = null);
+            // Order 1004 lacks an item's harmonization code; 1002's item that doesn't ship has none either.
+            string dataFile = this.Data(o =>
+            {
+                o[3]["OrderItems"][1]["HarmonizationCode"] = null;
+                o[1]["OrderItems"][1]["HarmonizationCode"] = null;
+            });
             string ship = Path.Combine(this.dir, "ship.csv");
             string inv = Path.Combine(this.dir, "inv.csv");
+            CultureInfo german = new CultureInfo("de-DE");
             using (HostHarness h = HostHarness.Start(dataFile))
             {
                 h.Run(Plugin, "Configure", Fill("ShipperAcountNumber", "WE123", "PackageDescription", "Toys", "ImporterCompanyName", "Importer Co"));
-                h.Select(1001, 1004);
-                h.Run(Plugin, "WorldEase Export", Fill("shipFileNameTB", ship, "invFileNameTB", ship), Fill("invFileNameTB", inv));
+                h.Select(1001, 1002, 1004);
+                h.Run(Plugin, "WorldEase Export", Fill("shipFileNameTB", Path.Combine(this.dir, "no", "ship.csv"), "invFileNameTB", inv));
+                Assert.Contains(h.Messages, m => m.StartsWith("The export failed: "));
+
+                // Numbers keep their '.' on a machine whose culture writes a decimal comma (the
+                // culture flows with the call onto the UI thread).
+                CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+                Thread.CurrentThread.CurrentCulture = german;
+                try
+                {
+                    h.Run(Plugin, "WorldEase Export", Fill("shipFileNameTB", ship, "invFileNameTB", ship), Fill("invFileNameTB", inv));
+                }
+                finally
+                {
+                    Thread.CurrentThread.CurrentCulture = culture;
+                }
 
                 Assert.Contains("File names should be different", h.Messages);
-                Assert.Contains("Exported only 1 orders. Please verify harmozition data.", h.Messages);
+                Assert.Contains("Exported only 2 orders. Please verify harmozition data.", h.Messages);
                 string[] lines = File.ReadAllLines(ship);
-                Assert.Equal(2, lines.Length);
-                Assert.Equal("1001,\"" + string.Format(CultureInfo.CurrentCulture, "{0:g}", new DateTime(2024, 5, 6, 9, 14, 0)) + "\",\"Margaret Okafor\",\"\",\"4127 Lakeshore Boulevard West, Suite 1205\",\"\",\"\",\"Toronto\",\"ON\",\"M8W 1A7\",\"CA\",\"416-555-0142\",\"m.okafor@example.com\",\"EXP\",\"Y\",2.65,\"EMAIL\",\"WE123\",\"Toys\",301,110.11", lines[1]);
-                lines = File.ReadAllLines(inv);
                 Assert.Equal(3, lines.Length);
+                Assert.Equal("1001,\"" + string.Format(german, "{0:g}", new DateTime(2024, 5, 6, 9, 14, 0)) + "\",\"Margaret Okafor\",\"\",\"4127 Lakeshore Boulevard West, Suite 1205\",\"\",\"\",\"Toronto\",\"ON\",\"M8W 1A7\",\"CA\",\"416-555-0142\",\"m.okafor@example.com\",\"EXP\",\"Y\",2.65,\"EMAIL\",\"WE123\",\"Toys\",301,110.11", lines[1]);
+                lines = File.ReadAllLines(inv);
+                Assert.Equal(6, lines.Length);
+                Assert.DoesNotContain(lines, l => l.Contains(",90001,"));
                 Assert.Equal("1001,\"Importer Co\",\"\",\"\",\"\",\"\",\"\",\"\",\"\",\"\",\"\",\"\",\"N\",\"Wooden train set, 42 pieces\",CA,1,Each,64.99,10412,,950300,\"\",\"USD\"", lines[1]);
                 Assert.StartsWith("1001,", lines[2]);
                 Assert.Equal(ShipStatus.Pending, h.OnUi(() => h.Host.GetOriginalRowById(1001).ShipStatusId));
@@ -100,7 +121,7 @@ namespace Com.CalvaZa.Tests.WorldEase
             });
             string landing = Path.Combine(this.dir, "landing.csv");
             File.WriteAllText(landing, "RecordType,PackageReferenceNumberValue1,TrackingNumber,PackageActivityDate,PackageActivityTime\r\n"
-                + "D2,1003,1ZLAND1003,20240105,143007\r\nD2,1005,1ZOTHER,20240105,143007\r\n");
+                + "D2,1003,1ZLAND1003,20240105,143007\r\nD2,1005,1ZOTHER,20240105,143007\r\nD2,1005,1ZLAND1005,,143007\r\n");
             using (HostHarness h = HostHarness.Start(dataFile))
             {
                 h.Run(Plugin, "Landing Confirmation", Fill("fileNameTB", landing));
