@@ -1,8 +1,6 @@
 using System;
-using System.Globalization;
 using System.IO;
 using System.Linq;
-using System.Threading;
 using System.Windows.Forms;
 using Com.CalvaZa.Tests.Support;
 using Xunit;
@@ -31,17 +29,6 @@ namespace Com.CalvaZa.Tests.CanShipPlus
                 ((RadioButton)f.Controls.Find(pounds ? "poundsRadioButton" : "kilosRadioButton", true)[0]).Checked = true;
                 ((NumericUpDown)f.Controls.Find("exchangeRateNUD", true)[0]).Value = rate;
                 ((Button)f.AcceptButton).PerformClick();
-            };
-        }
-
-        // The dialog is filled and closed under a comma culture (the UI thread's culture goes back
-        // when the action returns).
-        static Action<Form> German(Action<Form> dialog)
-        {
-            return f =>
-            {
-                Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
-                dialog(f);
             };
         }
 
@@ -83,7 +70,7 @@ namespace Com.CalvaZa.Tests.CanShipPlus
                     // Under a comma culture: the address with a comma is quoted, the weight keeps its '.'.
                     h.ShowOrders(1, 2);
                     h.Select(1001);
-                    h.Run(Name, "Export STO", German(Dialog(Path.Combine(dir, "de.csv"))));
+                    h.Run(Name, "Export STO", HostHarness.InCulture("de-DE", Dialog(Path.Combine(dir, "de.csv"))));
                     Assert.Equal("301,Margaret Okafor,\"4127 Lakeshore Boulevard West, Suite 1205\",,,Toronto,ON,M8W 1A7,,,416-555-0142,ACC42,1001,1001,1,1.20,,,,,,,,,,m.okafor@example.com,1001",
                         File.ReadAllLines(Path.Combine(dir, "de.csv")).Single());
                 }
@@ -145,7 +132,7 @@ namespace Com.CalvaZa.Tests.CanShipPlus
                     // Under a comma culture, with the account in kilograms: 5.00 kg comes back as 11.00 lb.
                     h.Run(Name, "Configure", Configure("ACC42", false, 0.75m));
                     File.WriteAllLines(file, new[] { line("CP1002", "5.00", 1002, "8.00") });
-                    h.Run(Name, "Import Manifest", German(Dialog(file)));
+                    h.Run(Name, "Import Manifest", HostHarness.InCulture("de-DE", Dialog(file)));
                     var order = h.ReadFromService(1002)[0];
                     Assert.Equal(11m, order.ShippingWeightTotal);
                     Assert.Equal(6m, order.ShippingPriceTotal);

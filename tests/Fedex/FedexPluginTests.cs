@@ -1,10 +1,8 @@
 namespace Com.CalvaZa.Tests.Fedex
 {
     using System;
-    using System.Globalization;
     using System.IO;
     using System.Linq;
-    using System.Threading;
     using System.Windows.Forms;
     using Com.CalvaZa.RemoteShip.Common;
     using Com.CalvaZa.Tests.Support;
@@ -52,11 +50,7 @@ namespace Com.CalvaZa.Tests.Fedex
 
                 // Under a comma culture the weight keeps its '.'.
                 h.Select(1004);
-                h.Run(Plugin, "Export", f =>
-                {
-                    Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
-                    f.AcceptButton.PerformClick();
-                });
+                h.Run(Plugin, "Export", HostHarness.InCulture("de-DE", f => f.AcceptButton.PerformClick()));
                 Assert.EndsWith(",2.9,INTL", File.ReadAllLines(export)[1]);
 
                 Configure(h, string.Empty, string.Empty);
@@ -85,11 +79,7 @@ namespace Com.CalvaZa.Tests.Fedex
             {
                 Configure(h, Path.Combine(this.dir, "export.csv"), import);
                 // Under a comma culture the file's '.' decimals still read as such.
-                h.Run(Plugin, "Import", f =>
-                {
-                    Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
-                    ((Button)f.Controls["buttonOK"]).PerformClick();
-                });
+                h.Run(Plugin, "Import", HostHarness.InCulture("de-DE", f => ((Button)f.Controls["buttonOK"]).PerformClick()));
 
                 Order order = h.ReadFromService(1001)[0];
                 Assert.Equal(ShipStatus.Shipped, order.ShipStatusId);

@@ -23,6 +23,8 @@
 //   text is added to Messages and they are answered: Yes or No (YesNoAnswer, default true), else OK.
 //   A modal form with no action left, an action that throws, or actions left unused fail the call.
 // - ReadFromService(ids): a fresh read of those orders from the stand-in (GetOrdersByIds).
+// - InCulture(name, dialog): the dialog action run under that culture (the UI thread's culture goes back
+//   when the action returns), e.g. a comma decimal culture for an export or import.
 // - Plug-in types: a test project reference to a plug-in with Private="false" resolves to the assembly the
 //   host loaded (or loads it from out/Plugins), so a plug-in's Settings.Default is the one the plug-in uses.
 // - Dispose: closes the window (answering yes to unsent changes), stops the stand-in, deletes the copy.
@@ -37,6 +39,7 @@ namespace Com.CalvaZa.Tests.Support
     using System;
     using System.Collections.Generic;
     using System.Diagnostics;
+    using System.Globalization;
     using System.IO;
     using System.Linq;
     using System.Net;
@@ -197,6 +200,15 @@ namespace Com.CalvaZa.Tests.Support
         public void Click(string text, params Action<Form>[] dialogActions)
         {
             this.OnUi(() => this.FindItem(item => item.Text == text, text).PerformClick(), dialogActions);
+        }
+
+        public static Action<Form> InCulture(string name, Action<Form> dialog)
+        {
+            return f =>
+            {
+                Thread.CurrentThread.CurrentCulture = new CultureInfo(name);
+                dialog(f);
+            };
         }
 
         public List<Order> ReadFromService(params int[] ids)

@@ -3,7 +3,6 @@ namespace Com.CalvaZa.Tests.UPS
     using System;
     using System.Globalization;
     using System.IO;
-    using System.Threading;
     using System.Windows.Forms;
     using Com.CalvaZa.RemoteShip.Common;
     using Com.CalvaZa.Tests.Support;
@@ -20,16 +19,10 @@ namespace Com.CalvaZa.Tests.UPS
         }
 
         /// <summary>Fills the named controls of a dialog and clicks its OK button.</summary>
-        private static Action<Form> Fill(string fileName, string box = "fileNameTB", string culture = null)
+        private static Action<Form> Fill(string fileName, string box = "fileNameTB")
         {
             return f =>
             {
-                if (culture != null)
-                {
-                    // The UI thread's culture goes back when the action returns.
-                    Thread.CurrentThread.CurrentCulture = new CultureInfo(culture);
-                }
-
                 f.Controls[box].Text = fileName;
                 f.AcceptButton.PerformClick();
             };
@@ -59,7 +52,7 @@ namespace Com.CalvaZa.Tests.UPS
 
                 // Under a comma culture the weight keeps its '.'.
                 h.Select(1004);
-                h.Run(Plugin, "UPS Export", Fill(export, culture: "de-DE"));
+                h.Run(Plugin, "UPS Export", HostHarness.InCulture("de-DE", Fill(export)));
                 Assert.Contains(",\"Y\",2.9,\"EMAIL\",", File.ReadAllLines(export)[1]);
 
                 // Only status-2 orders are taken with ExportFulFillOnly.
@@ -90,7 +83,7 @@ namespace Com.CalvaZa.Tests.UPS
             using (HostHarness h = HostHarness.Start())
             {
                 // Under a comma culture the file's '.' decimals still read as such.
-                h.Run(Plugin, "UPS Import", Fill(import, culture: "de-DE"));
+                h.Run(Plugin, "UPS Import", HostHarness.InCulture("de-DE", Fill(import)));
 
                 Order order = h.ReadFromService(1003)[0];
                 Assert.Equal(ShipStatus.Shipped, order.ShipStatusId);

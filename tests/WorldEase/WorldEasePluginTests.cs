@@ -4,7 +4,6 @@ namespace Com.CalvaZa.Tests.WorldEase
     using System.Globalization;
     using System.IO;
     using System.Linq;
-    using System.Threading;
     using System.Windows.Forms;
     using Com.CalvaZa.RemoteShip.Common;
     using Com.CalvaZa.Tests.Support;
@@ -63,18 +62,8 @@ namespace Com.CalvaZa.Tests.WorldEase
                 h.Run(Plugin, "WorldEase Export", Fill("shipFileNameTB", Path.Combine(this.dir, "no", "ship.csv"), "invFileNameTB", inv));
                 Assert.Contains(h.Messages, m => m.StartsWith("The export failed: "));
 
-                // Numbers keep their '.' on a machine whose culture writes a decimal comma (the
-                // culture flows with the call onto the UI thread).
-                CultureInfo culture = Thread.CurrentThread.CurrentCulture;
-                Thread.CurrentThread.CurrentCulture = german;
-                try
-                {
-                    h.Run(Plugin, "WorldEase Export", Fill("shipFileNameTB", ship, "invFileNameTB", ship), Fill("invFileNameTB", inv));
-                }
-                finally
-                {
-                    Thread.CurrentThread.CurrentCulture = culture;
-                }
+                // Numbers keep their '.' on a machine whose culture writes a decimal comma.
+                h.Run(Plugin, "WorldEase Export", Fill("shipFileNameTB", ship, "invFileNameTB", ship), HostHarness.InCulture("de-DE", Fill("invFileNameTB", inv)));
 
                 Assert.Contains("File names should be different", h.Messages);
                 Assert.Contains("Exported only 2 orders. Please verify harmozition data.", h.Messages);
