@@ -115,20 +115,19 @@ namespace Com.CalvaZa.RemoteShip.Plugins.Dazzle
 
             if (!string.IsNullOrEmpty(Settings.Default.ProgramFolder) && !string.IsNullOrEmpty(Settings.Default.LayoutFolder))
             {
-                var querySettings = new List<byte> { 2, 3 };
-                // The list and byte values are passed through to the host as they stand.
-                var orders = host.GetSelectedOrdersList(null, false, querySettings, (byte)3, false);
+                var initialStatuses = new List<byte> { ShipStatus.Open, ShipStatus.PendingShip };
+                var orders = host.GetSelectedOrdersList(null, false, initialStatuses, ShipStatus.PendingShip, false);
 
                 if (orders != null && orders.Count > 0)
                 {
-                    DazzleLayout dl = Com.CalvaZa.RemoteShip.Plugins.Dazzle.Export.DbToObject(orders);
+                    DazzleLayout layout = Com.CalvaZa.RemoteShip.Plugins.Dazzle.Export.DbToObject(orders);
 
                     exportForm = new ExportForm();
                     // Handlers are removed after the modal dialog returns, so later exports do not
                     // add duplicate subscriptions.
                     exportForm.Closing += exportForm_Closing;
                     exportForm.CancelProcessing += exportForm_CancelProcessing;
-                    exportForm.DazzleLayout = dl;
+                    exportForm.DazzleLayout = layout;
                     exportForm.ShowDialog();
                     exportForm.Closing -= exportForm_Closing;
                     exportForm.CancelProcessing -= exportForm_CancelProcessing;
@@ -189,7 +188,7 @@ namespace Com.CalvaZa.RemoteShip.Plugins.Dazzle
                     xmlLayout.Save(tw);
                 }
 
-                var StartInfo = new ProcessStartInfo()
+                var startInfo = new ProcessStartInfo()
                 {
                     CreateNoWindow = false,
                     WindowStyle = ProcessWindowStyle.Hidden,
@@ -208,7 +207,7 @@ namespace Com.CalvaZa.RemoteShip.Plugins.Dazzle
                 try
                 {
                     // The process handle is not kept: the result file tells when DAZzle is done.
-                    Process.Start(StartInfo).Dispose();
+                    Process.Start(startInfo).Dispose();
                 }
                 catch (Exception ex)
                 {
@@ -253,13 +252,12 @@ namespace Com.CalvaZa.RemoteShip.Plugins.Dazzle
                     xmlPackage.Load(sr);
                 }
 
-                string dazzleLayout = xmlPackage.OuterXml.ToString();
-                var package = DazzleLayout.FromXml(dazzleLayout);
+                var result = DazzleLayout.FromXml(xmlPackage.OuterXml);
 
                 // if the package was processed update the order and transfer the changes
-                if (package != null && package.Package.Count == 1)
+                if (result != null && result.Package.Count == 1)
                 {
-                    var item = package.Package[0];
+                    var item = result.Package[0];
                     if (item.Status == "Success")
                     {
                         int id = 0;
@@ -279,7 +277,7 @@ namespace Com.CalvaZa.RemoteShip.Plugins.Dazzle
                             if (order != null)
                             {
                                 // update shipping order attributes
-                                order.ShipStatusId = 10;
+                                order.ShipStatusId = ShipStatus.Shipped;
                                 // A customs number, when present, is used as the tracking number
                                 // instead of the Pic value.
                                 if (!string.IsNullOrEmpty(item.CustomsNumber))
