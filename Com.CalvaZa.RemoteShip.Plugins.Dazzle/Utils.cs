@@ -25,12 +25,12 @@ namespace Com.CalvaZa.RemoteShip.Plugins.Dazzle
                 return null;
             }
 
-            var dirs = Directory.GetFiles(path, "*.lyt", SearchOption.TopDirectoryOnly);
+            var files = Directory.GetFiles(path, "*.lyt", SearchOption.TopDirectoryOnly);
 
             // Strips the folder prefix with a plain text replace, so a path passed with its
             // trailing separator yields bare names like "x.lyt" (mono puts a '/' after the
             // trailing backslash, which goes too).
-            return dirs.Select(filesEntry => filesEntry.Replace(path, string.Empty).TrimStart('/')).ToList();
+            return files.Select(filesEntry => filesEntry.Replace(path, string.Empty).TrimStart('/')).ToList();
 
         }
 
@@ -128,15 +128,15 @@ namespace Com.CalvaZa.RemoteShip.Plugins.Dazzle
                 switch (typeof(TE).Name)
                 {
                     case "OnOff":
-                        e.Value = (OnOff)(val ? OnOff.ON : OnOff.OFF);
+                        e.Value = val ? OnOff.ON : OnOff.OFF;
                         break;
 
                     case "YesNo":
-                        e.Value = (YesNo)(val ? YesNo.YES : YesNo.NO);
+                        e.Value = val ? YesNo.YES : YesNo.NO;
                         break;
 
                     case "TrueFalse":
-                        e.Value = (TrueFalse)(val ? TrueFalse.TRUE : TrueFalse.FALSE);
+                        e.Value = val ? TrueFalse.TRUE : TrueFalse.FALSE;
                         break;
                 }
             };
@@ -150,7 +150,7 @@ namespace Com.CalvaZa.RemoteShip.Plugins.Dazzle
                     return;
                 }
                 string val = e.Value.ToString();
-                e.Value = (val == "ON" || val == "YES" || val == "TRUE") ? true : false;
+                e.Value = val == "ON" || val == "YES" || val == "TRUE";
             };
 
             checkBox.DataBindings.Add(binding);
@@ -164,16 +164,16 @@ namespace Com.CalvaZa.RemoteShip.Plugins.Dazzle
         public static SortedDictionary<string, string> GetCountryDict()
         {
             CultureInfo[] cultures = CultureInfo.GetCultures(CultureTypes.SpecificCultures);
-            SortedDictionary<string, string> counties = new SortedDictionary<string, string>(StringComparer.Ordinal);
+            SortedDictionary<string, string> countries = new SortedDictionary<string, string>(StringComparer.Ordinal);
             foreach (var culture in cultures)
             {
                 var region = new RegionInfo(culture.Name);
-                if (!counties.ContainsKey(region.EnglishName))
+                if (!countries.ContainsKey(region.EnglishName))
                 {
-                    counties.Add(region.EnglishName, region.TwoLetterISORegionName);
+                    countries.Add(region.EnglishName, region.TwoLetterISORegionName);
                 }
             }
-            return counties;
+            return countries;
         }
 
         /// <summary>
@@ -187,11 +187,11 @@ namespace Com.CalvaZa.RemoteShip.Plugins.Dazzle
                 return string.Empty;
             }
 
-            var count = GetCountryDict().Where(c => c.Value == isoCode);
+            var matches = GetCountryDict().Where(c => c.Value == isoCode);
 
-            if (count.Count() > 0)
+            if (matches.Count() > 0)
             {
-                return count.First().Key;
+                return matches.First().Key;
             }
             else
             {
