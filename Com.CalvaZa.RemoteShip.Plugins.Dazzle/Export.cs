@@ -72,7 +72,7 @@ namespace Com.CalvaZa.RemoteShip.Plugins.Dazzle
 
                 // Any country code other than exactly "US" is treated as international, including
                 // a null code or a lowercase "us".
-                bool isInternational = (order.ShippingCountry.Code == "US" ? false : true);
+                bool isInternational = order.ShippingCountry.Code != "US";
                 decimal actualWeight = order.ShippingWeightTotal;
                 DazzlePackage package = dazzleLayout.AddPackage();
 
