@@ -143,8 +143,8 @@ namespace Com.CalvaZa.RemoteShip.Plugins.Dazzle
         {
             // DateAdvance holds a count of whole days from today, not hours: 3 shows as today plus
             // three days. A value outside 0..30 lies outside the picker's MinDate/MaxDate range.
-            int diffHours = (int)e.Value;
-            DateTime date = DateTime.Today.AddDays(diffHours);
+            int days = (int)e.Value;
+            DateTime date = DateTime.Today.AddDays(days);
             e.Value = date;
         }
 
@@ -212,13 +212,13 @@ namespace Com.CalvaZa.RemoteShip.Plugins.Dazzle
 
 		private void methodCB_SelectedIndexChanged(object sender, EventArgs e)
 		{
-			MailClassValue mlValue = ((MailClassValue)methodCB.SelectedValue);
+			MailClassValue mailClass = ((MailClassValue)methodCB.SelectedValue);
 
 			// When the chosen mail class has a stored layout, the layout combo jumps to it;
 			// otherwise the current layout stays.
-			if (Properties.Settings.Default.MailLayouts.ContainsKey(mlValue))
+			if (Properties.Settings.Default.MailLayouts.ContainsKey(mailClass))
 			{
-				layoutCB.SelectedItem = Properties.Settings.Default.MailLayouts[mlValue];
+				layoutCB.SelectedItem = Properties.Settings.Default.MailLayouts[mailClass];
 			}			
 		}
 
