@@ -94,8 +94,8 @@ namespace Com.CalvaZa.RemoteShip.Plugins.Dazzle
                 return;
             }
 
-            KeyValuePair<MailClassValue, string> ra = (KeyValuePair<MailClassValue, string>)this.layoutGV.CurrentRow.DataBoundItem;
-            this.defaultlayoutCB.SelectedItem = ra.Value;
+            KeyValuePair<MailClassValue, string> entry = (KeyValuePair<MailClassValue, string>)this.layoutGV.CurrentRow.DataBoundItem;
+            this.defaultlayoutCB.SelectedItem = entry.Value;
         }
 
         private void defaultlayoutCB_SelectionChangeCommitted(object sender, EventArgs e)
@@ -105,19 +105,19 @@ namespace Com.CalvaZa.RemoteShip.Plugins.Dazzle
                 return;
             }
 
-            KeyValuePair<MailClassValue, string> ra = (KeyValuePair<MailClassValue, string>)this.layoutGV.CurrentRow.DataBoundItem;
+            KeyValuePair<MailClassValue, string> entry = (KeyValuePair<MailClassValue, string>)this.layoutGV.CurrentRow.DataBoundItem;
             // Writes straight into the settings dictionary, so the change persists only if OK
             // saves it; Cancel's Reload discards it.
-            Properties.Settings.Default.MailLayouts[ra.Key] = this.defaultlayoutCB.SelectedValue.ToString();
+            Properties.Settings.Default.MailLayouts[entry.Key] = this.defaultlayoutCB.SelectedValue.ToString();
             // The grid is bound to a copy of the dictionary, and KeyValuePair is immutable, so the
             // row is replaced at the same index to keep the grid order and selection.
-            List<KeyValuePair<MailClassValue, string>> rl = this.layoutGV.DataSource as List<KeyValuePair<MailClassValue, string>>;
-            if (rl != null)
+            List<KeyValuePair<MailClassValue, string>> entries = this.layoutGV.DataSource as List<KeyValuePair<MailClassValue, string>>;
+            if (entries != null)
             {
-                MailClassValue k = ra.Key;
-                int index = rl.IndexOf(ra);
-                rl.RemoveAt(index);
-                rl.Insert(index, new KeyValuePair<MailClassValue, string>(k, this.defaultlayoutCB.SelectedItem.ToString()));
+                MailClassValue mailClass = entry.Key;
+                int index = entries.IndexOf(entry);
+                entries.RemoveAt(index);
+                entries.Insert(index, new KeyValuePair<MailClassValue, string>(mailClass, this.defaultlayoutCB.SelectedItem.ToString()));
                 this.layoutGV.Refresh();
             }
         }
