@@ -28,7 +28,7 @@ namespace Com.CalvaZa.RemoteShip
         public void SetReport(IReport report, List<Order> orders, Center center, List<ShipStatus> shipStatuses)
         {
             this.orders = orders;
-            Reflection.Assembly rAsmbly = Reflection.Assembly.GetAssembly(report.GetType());
+            Reflection.Assembly assembly = Reflection.Assembly.GetAssembly(report.GetType());
 
             if (!string.IsNullOrEmpty(report.MainReport) &&
                 !string.IsNullOrEmpty(report.ItemsSubReport) &&
@@ -37,19 +37,19 @@ namespace Com.CalvaZa.RemoteShip
                 this.reportViewer.LocalReport.DataSources.Clear();
                 this.reportViewer.Reset();
 
-                using (Stream stream = rAsmbly.GetManifestResourceStream(report.MainReport))
+                using (Stream stream = assembly.GetManifestResourceStream(report.MainReport))
                 {
                     this.reportViewer.LocalReport.LoadReportDefinition(stream);
                 }
 
-                using (Stream stream = rAsmbly.GetManifestResourceStream(report.ItemsSubReport))
+                using (Stream stream = assembly.GetManifestResourceStream(report.ItemsSubReport))
                 {
                     // These names must match the subreport names in the main layout, since
                     // LocalReport_SubreportProcessing branches on "OrderItems".
                     this.reportViewer.LocalReport.LoadSubreportDefinition("OrderItems", stream);
                 }
 
-                using (Stream stream = rAsmbly.GetManifestResourceStream(report.PackagesSubReport))
+                using (Stream stream = assembly.GetManifestResourceStream(report.PackagesSubReport))
                 {
                     this.reportViewer.LocalReport.LoadSubreportDefinition("PackageItems", stream);
                 }
