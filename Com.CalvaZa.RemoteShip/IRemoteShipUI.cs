@@ -69,7 +69,7 @@ namespace Com.CalvaZa.RemoteShip
         string GetSelectedUICulture();
         bool GetLiveModeActive();
         byte GetNewStatus();
-        void SetNewStatusSource( byte newStatus, bool canShipBeforePaid );
+        void SetNewStatusSource( byte fromStatus, bool canShipBeforePaid );
         bool ShowLocalTime { get; set; }
         string ConnectionStringLive { get; set; }
         string ConnectionStringDemo { get; set; }

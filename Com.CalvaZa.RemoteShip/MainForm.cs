@@ -250,10 +250,10 @@ namespace Com.CalvaZa.RemoteShip
         /// <summary>
         /// Offers the statuses that a transition allows from the given one.
         /// </summary>
-        public void SetNewStatusSource(byte newStatus, bool canShipBeforePaid)
+        public void SetNewStatusSource(byte fromStatus, bool canShipBeforePaid)
         {
             this.newStatusBox.Items.Clear();
-            this.newStatusBox.Items.AddRange(this.shipStatuses.Where(s => this.transitions.Any(t => t.FromStatusId == newStatus && t.ToStatusId == s.Id)).ToArray());
+            this.newStatusBox.Items.AddRange(this.shipStatuses.Where(s => this.transitions.Any(t => t.FromStatusId == fromStatus && t.ToStatusId == s.Id)).ToArray());
             if (this.newStatusBox.Items.Count > 0)
             {
                 this.newStatusBox.SelectedIndex = 0;
