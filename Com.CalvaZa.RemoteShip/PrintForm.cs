@@ -56,16 +56,14 @@ namespace Com.CalvaZa.RemoteShip
 
                 // Data source names must match the dataset names in the layout. The single center
                 // is wrapped in a list because the report binds to a collection.
-                ReportDataSource ordersDataSource = new ReportDataSource("Order", orders);
-                this.reportViewer.LocalReport.DataSources.Add(ordersDataSource);
+                this.reportViewer.LocalReport.DataSources.Add(new ReportDataSource("Order", orders));
 
                 List<Center> centers = new List<Center>
                 {
                     center
                 };
 
-                ReportDataSource centerDataSource = new ReportDataSource("Center", centers);
-                this.reportViewer.LocalReport.DataSources.Add(centerDataSource);
+                this.reportViewer.LocalReport.DataSources.Add(new ReportDataSource("Center", centers));
 
                 this.reportViewer.LocalReport.DataSources.Add(new ReportDataSource("ShipStatus", shipStatuses));
 
