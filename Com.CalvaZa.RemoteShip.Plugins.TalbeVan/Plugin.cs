@@ -214,12 +214,12 @@ namespace Com.CalvaZa.RemoteShip.Plugins.TalbeVan
                     var order = host.GetOriginalRowById(item.Key);
                     if (order != null)
                     {
-                        // In pending-only mode, only orders with status 3 are updated. Otherwise
-                        // every order that was found is marked as status 10, even one that was
+                        // In pending-only mode, only pending-ship orders are updated. Otherwise
+                        // every order that was found is marked as shipped, even one that was
                         // already shipped.
-                        if (order.ShipStatusId == 3 && importForm.PendingShipOnly || !importForm.PendingShipOnly)
+                        if (order.ShipStatusId == ShipStatus.PendingShip && importForm.PendingShipOnly || !importForm.PendingShipOnly)
                         {
-                            order.ShipStatusId = 10;
+                            order.ShipStatusId = ShipStatus.Shipped;
                             order.TrackingNumber = item.Value.TrackingNumber;
                             order.ShippingDateLocal = item.Value.ShipDate;
                             // ShippingDate is the local ship date shifted by the host's time
