@@ -488,7 +488,7 @@ namespace Com.CalvaZa.RemoteShip.Plugins.TalbeVan
             if (!string.IsNullOrEmpty(order.InvoiceNumber))
             {
                 row.CreateCell(44).SetCellValue(order.InvoiceNumber);
-                row.CreateCell(45).SetCellValue(ValidateInvoiceNumber(order.InvoiceNumber));
+                row.CreateCell(45).SetCellValue(GetInvoiceCheckDigit(order.InvoiceNumber));
             }
 
             row.CreateCell(46).SetCellValue("Y");
@@ -595,68 +595,68 @@ namespace Com.CalvaZa.RemoteShip.Plugins.TalbeVan
     #endregion
 
         #region Helpers
-        private int ValidateInvoiceNumber(string invoice)
+        private int GetInvoiceCheckDigit(string invoice)
         {
-            int res = 0;
+            int checkDigit = 0;
             // Any invoice number that is not exactly 10 characters long gets a check value of 0,
             // the same as a number whose computed check digit happens to be 0.
             if (invoice != null && invoice.Length == 10)
             {
-                char[] arr = invoice.ToCharArray();
-                int[] tempArr = new int[arr.Length];
+                char[] chars = invoice.ToCharArray();
+                int[] products = new int[chars.Length];
 
-                for (int i = 0; i <= arr.Length - 1; i++)
+                for (int i = 0; i <= chars.Length - 1; i++)
                 {
                     // Each character is mapped to a number and scaled by a fixed weight for its
                     // position, so the result depends on both the characters and their order in
                     // the string.
-                    tempArr[i] = GetIntByChar(arr[i]) * GetMulPos(i);
+                    products[i] = GetIntByChar(chars[i]) * GetPositionWeight(i);
                 }
 
-                int temp = 0;
+                int sum = 0;
                 //將值帶入算法，算法是取得十位數＋個位數（剛好相反的位置）
 
-                for (int i = 0; i < tempArr.Length; i++)
+                for (int i = 0; i < products.Length; i++)
                 {
-                    string a = tempArr[i].ToString();
+                    string digits = products[i].ToString();
 
                     // Positions 1, 3, 5, 7 and 9 (counting from 0) keep only the tens digit of
                     // their product, and a single-digit product counts as 0. For example, 24 gives
                     // 2 and 7 gives 0.
                     if ((i + 1) % 2 == 0)
                     {
-                        if (a.Length > 1)
+                        if (digits.Length > 1)
                         {
-                            tempArr[i] = int.Parse(a.Substring(0, 1));
+                            products[i] = int.Parse(digits.Substring(0, 1));
                         }
                         else
                         {
-                            tempArr[i] = 0;
+                            products[i] = 0;
                         }
                     }
                     else
                     {
                         // Positions 0, 2, 4, 6 and 8 keep everything after the first digit, so 37
                         // gives 7. A single-digit product is kept unchanged.
-                        if (a.Length > 1)
+                        if (digits.Length > 1)
                         {
-                            tempArr[i] = int.Parse(a.Substring(1));
+                            products[i] = int.Parse(digits.Substring(1));
                         }
                     }
-                    temp = temp + tempArr[i];
+                    sum = sum + products[i];
                 }
 
                 // The last two characters are read as one number, squared, and added to the total.
                 // int.Parse throws if they are not digits, and this method has no handler for
                 // that.
-                int inv8 = int.Parse(invoice.Substring(8));
-                temp = temp + System.Convert.ToInt32(System.Math.Pow(System.Convert.ToDouble(inv8), 2));
+                int lastTwoDigits = int.Parse(invoice.Substring(8));
+                sum = sum + System.Convert.ToInt32(System.Math.Pow(System.Convert.ToDouble(lastTwoDigits), 2));
                 // The total is reduced modulo 23 and then modulo 10, so the result is always
                 // between 0 and 9. For example, a total of 150 gives 150 % 23 = 12, and 12 % 10 =
                 // 2.
-                res = temp % 23 % 10;
+                checkDigit = sum % 23 % 10;
             }
-            return res;
+            return checkDigit;
         }
 
 
@@ -697,13 +697,13 @@ namespace Com.CalvaZa.RemoteShip.Plugins.TalbeVan
                 // Lower-case letters also land here, so they count as 0 instead of being treated
                 // like their upper-case forms.
                 default:
-                    int tmp = 0;
+                    int digit = 0;
                     try
                     {
-                        tmp = int.Parse(val.ToString());
+                        digit = int.Parse(val.ToString());
                     }
                     catch { }
-                    return tmp;
+                    return digit;
             }
         }
 
@@ -711,7 +711,7 @@ namespace Com.CalvaZa.RemoteShip.Plugins.TalbeVan
         /// <summary>
         /// 反序取得相對應的乘數
         /// </summary>
-        private int GetMulPos(int position)
+        private int GetPositionWeight(int position)
         {
             switch (position)
             {
