@@ -578,17 +578,16 @@ namespace Com.CalvaZa.RemoteShip.Plugins.TalbeVan
 
         private string ParseDomain(string url)
         {
-            Uri uri = new Uri(url);
-            return uri.Host;
+            return new Uri(url).Host;
         }
 
         public void About(object sender, EventArgs e)
         {
-            Assembly ass = Assembly.GetExecutingAssembly();
+            Assembly assembly = Assembly.GetExecutingAssembly();
             host.ShowInfoMessage(
                 string.Format("TalbeVan Plugin for RemoteShip.\r\nVersion:{0}\r\n{1}", 
-                    ass.GetName().Version.ToString(), 
-                    FileVersionInfo.GetVersionInfo(ass.Location).LegalCopyright
+                    assembly.GetName().Version.ToString(), 
+                    FileVersionInfo.GetVersionInfo(assembly.Location).LegalCopyright
                 ),
                 "About TalbeVan Plugin");
         }
