@@ -78,16 +78,16 @@ namespace Com.CalvaZa.RemoteShip.Plugins.TalbeVan
         /// </summary>
         private TextBox AddTextBox(string name, string label, int row)
         {
-            Label l = new Label();
-            l.AutoSize = true;
-            l.Location = new Point(12, 9 + row * 26);
-            l.Text = label;
+            Label caption = new Label();
+            caption.AutoSize = true;
+            caption.Location = new Point(12, 9 + row * 26);
+            caption.Text = label;
             TextBox tb = new TextBox();
             tb.Name = name;
             tb.Location = new Point(120, 6 + row * 26);
             tb.Size = new Size(180, 20);
             tb.TabIndex = row;
-            this.Controls.Add(l);
+            this.Controls.Add(caption);
             this.Controls.Add(tb);
             return tb;
         }
