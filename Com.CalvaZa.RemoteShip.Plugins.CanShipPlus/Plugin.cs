@@ -310,7 +310,7 @@ namespace Com.CalvaZa.RemoteShip.Plugins.CanShipPlus {
                             // export's ratio, so 5.00 becomes 11.00.
                             o.ShippingWeightTotal = decimal.Parse(s.Weight, CultureInfo.InvariantCulture);
                             if (!Settings.Default.IsPounds) {
-                                o.ShippingWeightTotal = Math.Round(o.ShippingWeightTotal * (decimal)2.2, 2);
+                                o.ShippingWeightTotal = Math.Round(o.ShippingWeightTotal * 2.2M, 2);
                             }
                             // A manifest price of 10.00 with an exchange rate of 0.75 is stored as
                             // 7.50.
@@ -343,7 +343,7 @@ namespace Com.CalvaZa.RemoteShip.Plugins.CanShipPlus {
         private decimal PoundsToKilos(decimal pounds) {
             // The ratio 2.2 is an approximation, so 11 pounds gives exactly 5.00 while the precise
             // factor would give 4.99.
-            decimal conversion = (decimal)2.2;
+            decimal conversion = 2.2M;
             return Math.Round(pounds / conversion, 2);
         }
 
