@@ -151,14 +151,14 @@ namespace Com.CalvaZa.RemoteShip.Plugins.CanShipPlus {
                 orders = host.GetFilteredOrdersList(
                     predicate,
                     true,
-                    new List<byte>() { (byte)ShipStatus.Open }, // just status
+                    new List<byte>() { ShipStatus.Open }, // just status
                     (byte)Carrier.Canpar, true);
             } else {
                 // export only selected orders
                 orders = host.GetSelectedOrdersList(
                     predicate,
                     true,
-                    new List<byte>() { (byte)ShipStatus.Open }, // just status
+                    new List<byte>() { ShipStatus.Open }, // just status
                     (byte)Carrier.Canpar, true);
             }
 
@@ -295,8 +295,8 @@ namespace Com.CalvaZa.RemoteShip.Plugins.CanShipPlus {
 
                     if (o != null) {
                         // skip the shipped
-                        if (o.ShipStatusId != (byte)ShipStatus.Shipped || !importForm.SkipShipped) {
-                            o.ShipStatusId = (byte)ShipStatus.Shipped;
+                        if (o.ShipStatusId != ShipStatus.Shipped || !importForm.SkipShipped) {
+                            o.ShipStatusId = ShipStatus.Shipped;
                             o.TrackingNumber = s.TrackingNumber;
                             // The manifest date must be exactly eight digits like 20240115;
                             // anything else throws and ends the import at that line.
