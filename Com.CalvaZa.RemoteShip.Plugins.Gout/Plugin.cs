@@ -186,10 +186,10 @@ namespace Com.CalvaZa.RemoteShip.Plugins.Gout
                         // The condition parses as (pending-or-processed AND PendingShipOnly) OR
                         // not PendingShipOnly, so with the option off every found order is marked
                         // shipped regardless of its current status.
-                        if (((order.ShipStatusId == (byte)ShipStatus.Pending) ||
-                            (order.ShipStatusId == (byte)ShipStatus.Processed)) && importForm.PendingShipOnly || !importForm.PendingShipOnly)
+                        if (((order.ShipStatusId == ShipStatus.Pending) ||
+                            (order.ShipStatusId == ShipStatus.Processed)) && importForm.PendingShipOnly || !importForm.PendingShipOnly)
                         {
-                            order.ShipStatusId = (byte)ShipStatus.Shipped;
+                            order.ShipStatusId = ShipStatus.Shipped;
                             order.TrackingNumber = item.TrackingNumber;
                             order.ShippingDateLocal = item.ShipDate;
                             // ShippingDate is derived from the local report time by adding the
@@ -247,22 +247,22 @@ namespace Com.CalvaZa.RemoteShip.Plugins.Gout
                     // With ExportFulFillOnly the predicate keeps only Processed orders; both
                     // branches also pass the Processed status and final approved payment to the
                     // host.
-                    list = host.GetFilteredOrdersList(x => x.ShipStatusId == (byte)ShipStatus.Processed, true, new List<byte>() { (byte)ShipStatus.Processed }, (byte)PaymentStatus.ApprovedFinal, true);
+                    list = host.GetFilteredOrdersList(x => x.ShipStatusId == ShipStatus.Processed, true, new List<byte>() { ShipStatus.Processed }, (byte)PaymentStatus.ApprovedFinal, true);
                 }
                 else
                 {
-                    list = host.GetSelectedOrdersList(x => x.ShipStatusId == (byte)ShipStatus.Processed, true, new List<byte>() { (byte)ShipStatus.Processed }, (byte)PaymentStatus.ApprovedFinal, true);
+                    list = host.GetSelectedOrdersList(x => x.ShipStatusId == ShipStatus.Processed, true, new List<byte>() { ShipStatus.Processed }, (byte)PaymentStatus.ApprovedFinal, true);
                 }
             }
             else
             {
                 if (exportForm.ExportAll)
                 {
-                    list = host.GetFilteredOrdersList(null, true, new List<byte>() { (byte)ShipStatus.Processed }, (byte)PaymentStatus.ApprovedFinal, true);
+                    list = host.GetFilteredOrdersList(null, true, new List<byte>() { ShipStatus.Processed }, (byte)PaymentStatus.ApprovedFinal, true);
                 }
                 else
                 {
-                    list = host.GetSelectedOrdersList(null, true, new List<byte>() { (byte)ShipStatus.Processed }, (byte)PaymentStatus.ApprovedFinal, true);
+                    list = host.GetSelectedOrdersList(null, true, new List<byte>() { ShipStatus.Processed }, (byte)PaymentStatus.ApprovedFinal, true);
                 }
             }
 
