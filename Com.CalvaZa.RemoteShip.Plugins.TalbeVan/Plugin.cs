@@ -294,12 +294,12 @@ namespace Com.CalvaZa.RemoteShip.Plugins.TalbeVan
             {
                 // Only orders that are paid and have captured payment are exported, whether the
                 // export covers all orders or only the selected ones.
-                orders = host.GetFilteredOrdersList(null, true, new List<byte>(){(byte)ShipStatus.Paid}, (byte)PaymentStatus.Captured, true);
+                orders = host.GetFilteredOrdersList(null, true, new List<byte>(){ShipStatus.Paid}, (byte)PaymentStatus.Captured, true);
 
             }
             else
             {
-                orders = host.GetSelectedOrdersList(null, true, new List<byte>(){(byte)ShipStatus.Paid}, (byte)PaymentStatus.Captured, true);
+                orders = host.GetSelectedOrdersList(null, true, new List<byte>(){ShipStatus.Paid}, (byte)PaymentStatus.Captured, true);
             }
 
             if (orders == null || orders.Count == 0)
