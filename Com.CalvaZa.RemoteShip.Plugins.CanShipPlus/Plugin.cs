@@ -151,14 +151,14 @@ namespace Com.CalvaZa.RemoteShip.Plugins.CanShipPlus {
                 orders = host.GetFilteredOrdersList(
                     predicate,
                     true,
-                    new List<byte>() { (byte)ShipStatus.Open }, // just status
+                    new List<byte>() { ShipStatus.Open }, // just status
                     (byte)Carrier.Canpar, true);
             } else {
                 // export only selected orders
                 orders = host.GetSelectedOrdersList(
                     predicate,
                     true,
-                    new List<byte>() { (byte)ShipStatus.Open }, // just status
+                    new List<byte>() { ShipStatus.Open }, // just status
                     (byte)Carrier.Canpar, true);
             }
 
@@ -295,8 +295,8 @@ namespace Com.CalvaZa.RemoteShip.Plugins.CanShipPlus {
 
                     if (o != null) {
                         // skip the shipped
-                        if (o.ShipStatusId != (byte)ShipStatus.Shipped || !importForm.SkipShipped) {
-                            o.ShipStatusId = (byte)ShipStatus.Shipped;
+                        if (o.ShipStatusId != ShipStatus.Shipped || !importForm.SkipShipped) {
+                            o.ShipStatusId = ShipStatus.Shipped;
                             o.TrackingNumber = s.TrackingNumber;
                             // The manifest date must be exactly eight digits like 20240115;
                             // anything else throws and ends the import at that line.
@@ -310,7 +310,7 @@ namespace Com.CalvaZa.RemoteShip.Plugins.CanShipPlus {
                             // export's ratio, so 5.00 becomes 11.00.
                             o.ShippingWeightTotal = decimal.Parse(s.Weight, CultureInfo.InvariantCulture);
                             if (!Settings.Default.IsPounds) {
-                                o.ShippingWeightTotal = Math.Round(o.ShippingWeightTotal * (decimal)2.2, 2);
+                                o.ShippingWeightTotal = Math.Round(o.ShippingWeightTotal * 2.2M, 2);
                             }
                             // A manifest price of 10.00 with an exchange rate of 0.75 is stored as
                             // 7.50.
@@ -343,7 +343,7 @@ namespace Com.CalvaZa.RemoteShip.Plugins.CanShipPlus {
         private decimal PoundsToKilos(decimal pounds) {
             // The ratio 2.2 is an approximation, so 11 pounds gives exactly 5.00 while the precise
             // factor would give 4.99.
-            decimal conversion = (decimal)2.2;
+            decimal conversion = 2.2M;
             return Math.Round(pounds / conversion, 2);
         }
 
