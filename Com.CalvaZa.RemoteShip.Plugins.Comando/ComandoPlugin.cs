@@ -259,12 +259,12 @@ namespace Com.CalvaZa.RemoteShip.Plugins.Comando
                         // Weights are stored in pounds and written in kilos to one decimal. For
                         // example, 11 lb gives 5.00 kg and is written as 5; the text uses the
                         // current culture's decimal separator.
-                        sb.Append((Math.Round(PoundsToKilos(((Order) ord).ShippingWeightTotal), 1).ToString() + divider));
+                        sb.Append((Math.Round(PoundsToKilos(ord.ShippingWeightTotal), 1).ToString() + divider));
                     }
                     sb.Append("P" + divider + divider + divider);
                     sb.Append("F" + divider);
                     sb.Append("SUPLEMENTO ALIMENTICIO" + divider + divider);
-                    sb.Append(((Order)ord).Id.ToString() + divider);
+                    sb.Append(ord.Id.ToString() + divider);
                     sb.Append(ord.CustomerId.ToString() + divider);
                     sb.Append("DRAVEREX" + divider);
                     sb.Append(ord.CustomerId.ToString() + divider);
@@ -280,7 +280,7 @@ namespace Com.CalvaZa.RemoteShip.Plugins.Comando
                         foreach (OrderItem it in ord.OrderItems.Where(x => x.ShipType == 0))
                         {
                             sb = new StringBuilder();
-                            sb.Append(((Order)ord).Id.ToString() + divider);
+                            sb.Append(ord.Id.ToString() + divider);
                             sb.Append(it.SKU + divider);
                             sb.Append(it.Description + divider);
                             sb.Append(it.Quantity.ToString());
@@ -291,7 +291,7 @@ namespace Com.CalvaZa.RemoteShip.Plugins.Comando
                                 foreach (OrderItem pit in it.PackageItems.Where(x => x.ShipType == 0))
                                 {
                                     sb = new StringBuilder();
-                                    sb.Append(((Order)ord).Id.ToString() + divider);
+                                    sb.Append(ord.Id.ToString() + divider);
                                     sb.Append(pit.SKU + divider);
                                     sb.Append(pit.Description + divider);
                                     sb.Append(pit.Quantity.ToString());
