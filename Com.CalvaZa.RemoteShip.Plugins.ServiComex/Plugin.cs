@@ -150,9 +150,9 @@ namespace Com.CalvaZa.RemoteShip.Plugins.ServiComex
                 if (order != null)
                 {
                     //If order is not shipped then update tracking number and shipping date
-                    if ((order.ShipStatusId != 10 && importForm.DoNotUpdateShipped) || (!importForm.DoNotUpdateShipped))
+                    if ((order.ShipStatusId != ShipStatus.Shipped && importForm.DoNotUpdateShipped) || (!importForm.DoNotUpdateShipped))
                     {
-                        order.ShipStatusId = 10;
+                        order.ShipStatusId = ShipStatus.Shipped;
                         order.TrackingNumber = dataInput.TrackingNumber;
                         //We fill the shipping date in both parameters
                         order.ShippingDateLocal = dataInput.ShipDate;
@@ -201,15 +201,15 @@ namespace Com.CalvaZa.RemoteShip.Plugins.ServiComex
                 orderFilterExportFulFillOnly = System.Linq.Expressions.Expression.Lambda<Func<Order, bool>>
                     (System.Linq.Expressions.Expression.Equal(
                         System.Linq.Expressions.Expression.Convert(System.Linq.Expressions.Expression.Property(pe, typeof(OrderUpdate).GetMethod("get_ShipStatusId")), typeof(int))
-                        , System.Linq.Expressions.Expression.Constant(Convert.ToInt32(2), typeof(int))), pe);
+                        , System.Linq.Expressions.Expression.Constant((int)ShipStatus.FulFill, typeof(int))), pe);
             }
             if (exportForm.ExportAll)
             {
-                orders = host.GetFilteredOrdersList(orderFilterExportFulFillOnly, true, new List<byte> { 2 }, 3, true);
+                orders = host.GetFilteredOrdersList(orderFilterExportFulFillOnly, true, new List<byte> { ShipStatus.FulFill }, ShipStatus.PendingShip, true);
             }
             else
             {
-                orders = host.GetSelectedOrdersList(orderFilterExportFulFillOnly, true, new List<byte> { 2 }, 3, true);
+                orders = host.GetSelectedOrdersList(orderFilterExportFulFillOnly, true, new List<byte> { ShipStatus.FulFill }, ShipStatus.PendingShip, true);
             }
 
             // The host may return null or an empty list; either way nothing is written and no file
