@@ -120,13 +120,13 @@ namespace Com.CalvaZa.RemoteShip.Plugins.BrideTor
                                 System.Linq.Expressions.Expression.Property(parameter,
                                     typeof(OrderUpdate).GetMethod("get_ShipStatusId", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance, null, new Type[0], null)),
                                 typeof(int)),
-                            System.Linq.Expressions.Expression.Constant((int)2, typeof(int))),
+                            System.Linq.Expressions.Expression.Constant((int)ShipStatus.FulFill, typeof(int))),
                         new System.Linq.Expressions.ParameterExpression[] { parameter });
                 }
                 if (exportForm.ExportAll)
-                    rows = host.GetFilteredOrdersList(expression, true, new List<Byte>() { 2 }, 3, true);
+                    rows = host.GetFilteredOrdersList(expression, true, new List<Byte>() { ShipStatus.FulFill }, ShipStatus.PendingShip, true);
                 else
-                    rows = host.GetSelectedOrdersList(expression, true, new List<Byte>() { 2 }, 3, true);
+                    rows = host.GetSelectedOrdersList(expression, true, new List<Byte>() { ShipStatus.FulFill }, ShipStatus.PendingShip, true);
                 #endregion
 
 
@@ -335,9 +335,9 @@ namespace Com.CalvaZa.RemoteShip.Plugins.BrideTor
                     {
                         // Only orders with status 3 or 2 are changed to 10; orders in any other
                         // status are left as they are without a message.
-                        if (row.ShipStatusId == 3 || row.ShipStatusId == 2)
+                        if (row.ShipStatusId == ShipStatus.PendingShip || row.ShipStatusId == ShipStatus.FulFill)
                         {
-                            row.ShipStatusId = 10;
+                            row.ShipStatusId = ShipStatus.Shipped;
                             DateTime shipDate = kp.Value.ShipDate;
                             row.ShippingDateLocal = shipDate;
                             // ShippingDateLocal keeps the date as typed, and ShippingDate adds the
