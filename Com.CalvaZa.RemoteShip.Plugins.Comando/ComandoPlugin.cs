@@ -142,11 +142,11 @@ namespace Com.CalvaZa.RemoteShip.Plugins.Comando
             {
                 // Both paths pass the same status list and arguments, so the choice only decides
                 // whether the filtered view or the current selection is exported.
-                orders = host.GetFilteredOrdersList(filterPredicate, true, new List<byte>() { 2 }, 3, true);
+                orders = host.GetFilteredOrdersList(filterPredicate, true, new List<byte>() { ShipStatus.FulFill }, ShipStatus.PendingShip, true);
             }
             else
             {
-                orders = host.GetSelectedOrdersList(filterPredicate, true, new List<byte>() { 2 }, 3, true);
+                orders = host.GetSelectedOrdersList(filterPredicate, true, new List<byte>() { ShipStatus.FulFill }, ShipStatus.PendingShip, true);
             }
 
 
@@ -417,7 +417,7 @@ namespace Com.CalvaZa.RemoteShip.Plugins.Comando
                 Order ord = host.GetOriginalRowById(shipment.OrderId);
                 if (ord != null)
                 {
-                    if (ord.ShipStatusId == 2 || ord.ShipStatusId == 3 || ord.ShipStatusId == 10)
+                    if (ord.ShipStatusId == ShipStatus.FulFill || ord.ShipStatusId == ShipStatus.PendingShip || ord.ShipStatusId == ShipStatus.Shipped)
                     {
                         // Only orders in status 2, 3 or 10 take the tracking number, with dashes
                         // removed. Ids that are unknown or in other statuses are skipped silently.
@@ -425,9 +425,9 @@ namespace Com.CalvaZa.RemoteShip.Plugins.Comando
                         // Orders already in status 10 keep their original shipping dates and only
                         // have the tracking number replaced, so importing the same file again
                         // leaves the dates unchanged.
-                        if (ord.ShipStatusId != 10)
+                        if (ord.ShipStatusId != ShipStatus.Shipped)
                         {
-                            ord.ShipStatusId = 10;
+                            ord.ShipStatusId = ShipStatus.Shipped;
                             DateTime currTime = DateTime.Now;
                             ord.ShippingDateLocal = currTime;
                             // ShippingDate is the local time shifted by the host's offset, while
