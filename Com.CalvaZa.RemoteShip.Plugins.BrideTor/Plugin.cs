@@ -164,11 +164,11 @@ namespace Com.CalvaZa.RemoteShip.Plugins.BrideTor
                 {
                     if (row.OrderItems != null && row.OrderItems.Count > 0)
                     {
-                        foreach (var item in row.OrderItems.Where(x => x.ShipType == 0))
+                        foreach (var item in row.OrderItems.Where(x => x.ShipType == ItemShipTypes.Shippable))
                         {
                             if (item.PackageItems != null && item.PackageItems.Count > 0)
                             {
-                                foreach (var childItem in item.PackageItems.Where(x => x.ShipType == 0))
+                                foreach (var childItem in item.PackageItems.Where(x => x.ShipType == ItemShipTypes.Shippable))
                                 {
                                     WriteRow(row, childItem, sheet, counter);
                                     counter++;
