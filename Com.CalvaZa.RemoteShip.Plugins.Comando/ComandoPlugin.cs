@@ -277,7 +277,7 @@ namespace Com.CalvaZa.RemoteShip.Plugins.Comando
                         // Only items and package contents with ShipType 0 are listed. Each package
                         // contributes its own line and then one line per contained item, all keyed
                         // by order Id so they can be matched to the label line.
-                        foreach (OrderItem it in ord.OrderItems.Where(x => x.ShipType == 0))
+                        foreach (OrderItem it in ord.OrderItems.Where(x => x.ShipType == ItemShipTypes.Shippable))
                         {
                             sb = new StringBuilder();
                             sb.Append(ord.Id.ToString() + divider);
@@ -288,7 +288,7 @@ namespace Com.CalvaZa.RemoteShip.Plugins.Comando
 
                             if (it.PackageItems != null && it.PackageItems.Count > 0)
                             {
-                                foreach (OrderItem pit in it.PackageItems.Where(x => x.ShipType == 0))
+                                foreach (OrderItem pit in it.PackageItems.Where(x => x.ShipType == ItemShipTypes.Shippable))
                                 {
                                     sb = new StringBuilder();
                                     sb.Append(ord.Id.ToString() + divider);
