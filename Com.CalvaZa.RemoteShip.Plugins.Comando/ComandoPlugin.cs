@@ -504,8 +504,8 @@ namespace Com.CalvaZa.RemoteShip.Plugins.Comando
         decimal PoundsToKilos(decimal pounds)
         {
             //2.2 pounds = 1 kilo
-            decimal pc = new Decimal(2.2);
-            return Math.Round((pounds / pc), 2);
+            decimal poundsPerKilo = new Decimal(2.2);
+            return Math.Round((pounds / poundsPerKilo), 2);
         }
     }
 
