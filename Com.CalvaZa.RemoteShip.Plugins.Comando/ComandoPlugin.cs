@@ -142,11 +142,11 @@ namespace Com.CalvaZa.RemoteShip.Plugins.Comando
             {
                 // Both paths pass the same status list and arguments, so the choice only decides
                 // whether the filtered view or the current selection is exported.
-                orders = host.GetFilteredOrdersList(filterPredicate, true, new List<byte>() { 2 }, 3, true);
+                orders = host.GetFilteredOrdersList(filterPredicate, true, new List<byte>() { ShipStatus.FulFill }, ShipStatus.PendingShip, true);
             }
             else
             {
-                orders = host.GetSelectedOrdersList(filterPredicate, true, new List<byte>() { 2 }, 3, true);
+                orders = host.GetSelectedOrdersList(filterPredicate, true, new List<byte>() { ShipStatus.FulFill }, ShipStatus.PendingShip, true);
             }
 
 
@@ -259,12 +259,12 @@ namespace Com.CalvaZa.RemoteShip.Plugins.Comando
                         // Weights are stored in pounds and written in kilos to one decimal. For
                         // example, 11 lb gives 5.00 kg and is written as 5; the text uses the
                         // current culture's decimal separator.
-                        sb.Append((Math.Round(PoundsToKilos(((Order) ord).ShippingWeightTotal), 1).ToString() + divider));
+                        sb.Append((Math.Round(PoundsToKilos(ord.ShippingWeightTotal), 1).ToString() + divider));
                     }
                     sb.Append("P" + divider + divider + divider);
                     sb.Append("F" + divider);
                     sb.Append("SUPLEMENTO ALIMENTICIO" + divider + divider);
-                    sb.Append(((Order)ord).Id.ToString() + divider);
+                    sb.Append(ord.Id.ToString() + divider);
                     sb.Append(ord.CustomerId.ToString() + divider);
                     sb.Append("DRAVEREX" + divider);
                     sb.Append(ord.CustomerId.ToString() + divider);
@@ -277,10 +277,10 @@ namespace Com.CalvaZa.RemoteShip.Plugins.Comando
                         // Only items and package contents with ShipType 0 are listed. Each package
                         // contributes its own line and then one line per contained item, all keyed
                         // by order Id so they can be matched to the label line.
-                        foreach (OrderItem it in ord.OrderItems.Where(x => x.ShipType == 0))
+                        foreach (OrderItem it in ord.OrderItems.Where(x => x.ShipType == ItemShipTypes.Shippable))
                         {
                             sb = new StringBuilder();
-                            sb.Append(((Order)ord).Id.ToString() + divider);
+                            sb.Append(ord.Id.ToString() + divider);
                             sb.Append(it.SKU + divider);
                             sb.Append(it.Description + divider);
                             sb.Append(it.Quantity.ToString());
@@ -288,10 +288,10 @@ namespace Com.CalvaZa.RemoteShip.Plugins.Comando
 
                             if (it.PackageItems != null && it.PackageItems.Count > 0)
                             {
-                                foreach (OrderItem pit in it.PackageItems.Where(x => x.ShipType == 0))
+                                foreach (OrderItem pit in it.PackageItems.Where(x => x.ShipType == ItemShipTypes.Shippable))
                                 {
                                     sb = new StringBuilder();
-                                    sb.Append(((Order)ord).Id.ToString() + divider);
+                                    sb.Append(ord.Id.ToString() + divider);
                                     sb.Append(pit.SKU + divider);
                                     sb.Append(pit.Description + divider);
                                     sb.Append(pit.Quantity.ToString());
@@ -417,7 +417,7 @@ namespace Com.CalvaZa.RemoteShip.Plugins.Comando
                 Order ord = host.GetOriginalRowById(shipment.OrderId);
                 if (ord != null)
                 {
-                    if (ord.ShipStatusId == 2 || ord.ShipStatusId == 3 || ord.ShipStatusId == 10)
+                    if (ord.ShipStatusId == ShipStatus.FulFill || ord.ShipStatusId == ShipStatus.PendingShip || ord.ShipStatusId == ShipStatus.Shipped)
                     {
                         // Only orders in status 2, 3 or 10 take the tracking number, with dashes
                         // removed. Ids that are unknown or in other statuses are skipped silently.
@@ -425,9 +425,9 @@ namespace Com.CalvaZa.RemoteShip.Plugins.Comando
                         // Orders already in status 10 keep their original shipping dates and only
                         // have the tracking number replaced, so importing the same file again
                         // leaves the dates unchanged.
-                        if (ord.ShipStatusId != 10)
+                        if (ord.ShipStatusId != ShipStatus.Shipped)
                         {
-                            ord.ShipStatusId = 10;
+                            ord.ShipStatusId = ShipStatus.Shipped;
                             DateTime currTime = DateTime.Now;
                             ord.ShippingDateLocal = currTime;
                             // ShippingDate is the local time shifted by the host's offset, while
@@ -504,8 +504,8 @@ namespace Com.CalvaZa.RemoteShip.Plugins.Comando
         decimal PoundsToKilos(decimal pounds)
         {
             //2.2 pounds = 1 kilo
-            decimal pc = new Decimal(2.2);
-            return Math.Round((pounds / pc), 2);
+            decimal poundsPerKilo = new Decimal(2.2);
+            return Math.Round((pounds / poundsPerKilo), 2);
         }
     }
 
