@@ -87,22 +87,22 @@ namespace Com.CalvaZa.AppLauncher
 						{
 							if(Directory.Exists(searchFolders[i]))
 							{
-								string[] d = Directory.GetFiles(searchFolders[i]);
-								if(d != null && d.Length > 0) 
+								string[] files = Directory.GetFiles(searchFolders[i]);
+								if(files != null && files.Length > 0) 
 								{
-									for(int j = 0; j < d.Length; j++)
+									for(int j = 0; j < files.Length; j++)
 									{
 										// Any file whose full path contains "update.dat"
 										// qualifies, not just an exact name match; its first line
 										// must hold an absolute manifest URI, otherwise the Uri
 										// constructor throws and the catch below ends the whole
 										// scan.
-										if(d[j].IndexOf(fileNamePattern) != -1)
+										if(files[j].IndexOf(fileNamePattern) != -1)
 										{
-											StreamReader file = File.OpenText(d[j]);
-											string text = file.ReadLine(); 
+											StreamReader file = File.OpenText(files[j]);
+											string manifestUri = file.ReadLine(); 
 											file.Close();
-											SelectToDownload(manifestsToDownload,updater.CheckForUpdates(new Uri(text)));
+											SelectToDownload(manifestsToDownload,updater.CheckForUpdates(new Uri(manifestUri)));
 										}
 									}
 								}
