@@ -196,7 +196,6 @@ namespace Com.CalvaZa.AppLauncher
 		/// </summary>
 		private void ActivateCall()
 		{
-			ApplicationUpdaterManager updater= ApplicationUpdaterManager.GetUpdater();
 			updater.Activate((Manifest[])manifestsToBeActivated.ToArray(typeof (Manifest)));
 			manifestsToBeActivated.Clear();
 		}
