@@ -315,8 +315,8 @@ namespace Com.CalvaZa.AppLauncher
 				}
 			}
 
-			Program exampleInstance = new Program();
-			exampleInstance.StartApplication();
+			Program launcher = new Program();
+			launcher.StartApplication();
 			
 			// Flushes and closes the appenders before the process exits.
 			LogManager.Shutdown();
