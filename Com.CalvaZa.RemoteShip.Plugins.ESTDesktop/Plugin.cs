@@ -45,14 +45,14 @@ namespace Com.CalvaZa.RemoteShip.Plugins.ESTDesktop
 
 			#region Settings Upgrade
 
-			string examVersion = Assembly.GetExecutingAssembly().GetName().Version.ToString();
+			string version = Assembly.GetExecutingAssembly().GetName().Version.ToString();
 			// User settings are migrated from the previous assembly version once, on the first run
 			// after the version number changes. The stored version is then updated so the upgrade
 			// does not repeat.
-			if (Settings.Default.ApplicationVersion != examVersion)
+			if (Settings.Default.ApplicationVersion != version)
 			{
 				Settings.Default.Upgrade();
-				Settings.Default.ApplicationVersion = examVersion;
+				Settings.Default.ApplicationVersion = version;
 				Settings.Default.Save();
 			}
 
