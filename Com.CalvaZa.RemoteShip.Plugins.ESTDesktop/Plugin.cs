@@ -154,13 +154,13 @@ namespace Com.CalvaZa.RemoteShip.Plugins.ESTDesktop
 			// then written into the customs summary.
 			if (Settings.Default.CreateCustomsForms && Settings.Default.ExportCurrency != "CAD" && Settings.Default.UpdateExportExchangeRate)
 			{
-				CurrencyConverter x = new CurrencyConverter();
+				CurrencyConverter converter = new CurrencyConverter();
 
 				try
 				{
-					CurrencyData d = x.GetCurrencyData(Settings.Default.ExportCurrency, "CAD");
+					CurrencyData data = converter.GetCurrencyData(Settings.Default.ExportCurrency, "CAD");
 
-					Settings.Default.ExportExchangeRate = Convert.ToDecimal(d.Rate);
+					Settings.Default.ExportExchangeRate = Convert.ToDecimal(data.Rate);
 					Settings.Default.Save();
 				}
 				catch { }
@@ -369,13 +369,13 @@ namespace Com.CalvaZa.RemoteShip.Plugins.ESTDesktop
 
 			if (Settings.Default.ReconcileShipPrice && Settings.Default.UpdateReconcileExchangeRate)
 			{
-				CurrencyConverter x = new CurrencyConverter();
+				CurrencyConverter converter = new CurrencyConverter();
 
 				try
 				{
-					CurrencyData d = x.GetCurrencyData("CAD", "USD");
+					CurrencyData data = converter.GetCurrencyData("CAD", "USD");
 
-					Settings.Default.ReconcileExchangeRate = Convert.ToDecimal(d.Rate);
+					Settings.Default.ReconcileExchangeRate = Convert.ToDecimal(data.Rate);
 					Settings.Default.Save();
 				}
 				catch { }
