@@ -174,15 +174,15 @@ namespace Com.CalvaZa.RemoteShip.Plugins.ESTDesktop
 			// When the filter is null, the host applies no status filter. ShipStatusId 2 limits
 			// the export to orders awaiting fulfilment.
 			if (exportForm.ExportFulFillOnly)
-				filter = x => x.ShipStatusId == 2;
+				filter = x => x.ShipStatusId == ShipStatus.FulFill;
 
 			if (exportForm.ExportAll)
 			{
-				orders = host.GetFilteredOrdersList(filter, true, new List<byte>() { 2 }, 3, true);
+				orders = host.GetFilteredOrdersList(filter, true, new List<byte>() { ShipStatus.FulFill }, ShipStatus.PendingShip, true);
 			}
 			else
 			{
-				orders = host.GetSelectedOrdersList(filter, true, new List<byte>() { 2 }, 3, true);
+				orders = host.GetSelectedOrdersList(filter, true, new List<byte>() { ShipStatus.FulFill }, ShipStatus.PendingShip, true);
 			}
 
 			if (orders == null || orders.Count == 0)
