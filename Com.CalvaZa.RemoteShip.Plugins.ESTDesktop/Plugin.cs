@@ -409,17 +409,17 @@ namespace Com.CalvaZa.RemoteShip.Plugins.ESTDesktop
 
 			for (int i = 0; i < requests.Count; i++)
 			{
-				int num;
+				int orderId;
 
 				// The order id travels in customer-ref1 on export. A missing reference, a missing
 				// value or a non-number is read as 0, and such requests are left out.
-				try { num = int.Parse(requests[i].DeliverySpecification.Reference.CustomerReference1); }
-				catch { num = 0; }
+				try { orderId = int.Parse(requests[i].DeliverySpecification.Reference.CustomerReference1); }
+				catch { orderId = 0; }
 
 				// Orders are later looked up by this id through FindByReference1, so only requests
 				// whose reference parses to a non-zero id can be matched to an order.
-				if (num != 0)
-					orderIds.Add(num);
+				if (orderId != 0)
+					orderIds.Add(orderId);
 			}
 
 			host.ShowSplash("Please wait while the orders are retrieved from the central database...");
