@@ -455,12 +455,11 @@ namespace Com.CalvaZa.RemoteShip.Plugins.ESTDesktop
 							{
 								try
 								{
-									DateTimeOffset x = Rfc822DateTime.Parse(req.ReconcileDetails.ReconcileDate);
-									date = x.LocalDateTime;
+									date = Rfc822DateTime.Parse(req.ReconcileDetails.ReconcileDate).LocalDateTime;
 								}
-								catch (Exception x)
+								catch (Exception exc)
 								{
-									host.LogError("Unable to parse EST ship date", x);
+									host.LogError("Unable to parse EST ship date", exc);
 								}
 							}
 
