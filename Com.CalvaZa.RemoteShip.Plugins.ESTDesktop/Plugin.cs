@@ -473,13 +473,11 @@ namespace Com.CalvaZa.RemoteShip.Plugins.ESTDesktop
 
 							if (Settings.Default.ReconcileShipPrice && req.PricingResult != null)
 							{
-								decimal x = req.PricingResult.DueAmount;
 								// The due amount is multiplied by the stored CAD-to-USD rate and
 								// rounded to four places. Example: 12.50 at a rate of 0.8 gives
 								// 10.0000. If the rate refresh above failed, the last saved rate
 								// is used.
-								x = Math.Round(x * Settings.Default.ReconcileExchangeRate, 4);
-								order.ShippingPriceTotal = x;
+								order.ShippingPriceTotal = Math.Round(req.PricingResult.DueAmount * Settings.Default.ReconcileExchangeRate, 4);
 							}
 						}
 					}
