@@ -469,7 +469,7 @@ namespace Com.CalvaZa.RemoteShip.Plugins.ESTDesktop
 							order.ShippingDate = date.Add(host.TimeOffset);
 
 							if (req.DeliverySpecification.ItemSpecification != null && req.DeliverySpecification.ItemSpecification.PhysicalCharacteristics != null)
-								order.ShippingWeightTotal = KilosToPounds((decimal)req.DeliverySpecification.ItemSpecification.PhysicalCharacteristics.Weight / 1000M);
+								order.ShippingWeightTotal = KilosToPounds(req.DeliverySpecification.ItemSpecification.PhysicalCharacteristics.Weight / 1000M);
 
 							if (Settings.Default.ReconcileShipPrice && req.PricingResult != null)
 							{
