@@ -524,14 +524,12 @@ namespace Com.CalvaZa.RemoteShip.Plugins.ESTDesktop
 
 		decimal PoundsToKilos(decimal pounds)
 		{
-			decimal num = 2.2M;
-			return Math.Round(pounds / num, 2);
+			return Math.Round(pounds / 2.2M, 2);
 		}
 
 		decimal KilosToPounds(decimal kilos)
 		{
-			decimal num = 2.2M;
-			return Math.Round(kilos * num, 2);
+			return Math.Round(kilos * 2.2M, 2);
 		}
 
 		#endregion
