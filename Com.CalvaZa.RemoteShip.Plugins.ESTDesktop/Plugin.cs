@@ -45,14 +45,14 @@ namespace Com.CalvaZa.RemoteShip.Plugins.ESTDesktop
 
 			#region Settings Upgrade
 
-			string examVersion = Assembly.GetExecutingAssembly().GetName().Version.ToString();
+			string version = Assembly.GetExecutingAssembly().GetName().Version.ToString();
 			// User settings are migrated from the previous assembly version once, on the first run
 			// after the version number changes. The stored version is then updated so the upgrade
 			// does not repeat.
-			if (Settings.Default.ApplicationVersion != examVersion)
+			if (Settings.Default.ApplicationVersion != version)
 			{
 				Settings.Default.Upgrade();
-				Settings.Default.ApplicationVersion = examVersion;
+				Settings.Default.ApplicationVersion = version;
 				Settings.Default.Save();
 			}
 
@@ -154,13 +154,13 @@ namespace Com.CalvaZa.RemoteShip.Plugins.ESTDesktop
 			// then written into the customs summary.
 			if (Settings.Default.CreateCustomsForms && Settings.Default.ExportCurrency != "CAD" && Settings.Default.UpdateExportExchangeRate)
 			{
-				CurrencyConverter x = new CurrencyConverter();
+				CurrencyConverter converter = new CurrencyConverter();
 
 				try
 				{
-					CurrencyData d = x.GetCurrencyData(Settings.Default.ExportCurrency, "CAD");
+					CurrencyData data = converter.GetCurrencyData(Settings.Default.ExportCurrency, "CAD");
 
-					Settings.Default.ExportExchangeRate = Convert.ToDecimal(d.Rate);
+					Settings.Default.ExportExchangeRate = Convert.ToDecimal(data.Rate);
 					Settings.Default.Save();
 				}
 				catch { }
@@ -174,15 +174,15 @@ namespace Com.CalvaZa.RemoteShip.Plugins.ESTDesktop
 			// When the filter is null, the host applies no status filter. ShipStatusId 2 limits
 			// the export to orders awaiting fulfilment.
 			if (exportForm.ExportFulFillOnly)
-				filter = x => x.ShipStatusId == 2;
+				filter = x => x.ShipStatusId == ShipStatus.FulFill;
 
 			if (exportForm.ExportAll)
 			{
-				orders = host.GetFilteredOrdersList(filter, true, new List<byte>() { 2 }, 3, true);
+				orders = host.GetFilteredOrdersList(filter, true, new List<byte>() { ShipStatus.FulFill }, ShipStatus.PendingShip, true);
 			}
 			else
 			{
-				orders = host.GetSelectedOrdersList(filter, true, new List<byte>() { 2 }, 3, true);
+				orders = host.GetSelectedOrdersList(filter, true, new List<byte>() { ShipStatus.FulFill }, ShipStatus.PendingShip, true);
 			}
 
 			if (orders == null || orders.Count == 0)
@@ -369,13 +369,13 @@ namespace Com.CalvaZa.RemoteShip.Plugins.ESTDesktop
 
 			if (Settings.Default.ReconcileShipPrice && Settings.Default.UpdateReconcileExchangeRate)
 			{
-				CurrencyConverter x = new CurrencyConverter();
+				CurrencyConverter converter = new CurrencyConverter();
 
 				try
 				{
-					CurrencyData d = x.GetCurrencyData("CAD", "USD");
+					CurrencyData data = converter.GetCurrencyData("CAD", "USD");
 
-					Settings.Default.ReconcileExchangeRate = Convert.ToDecimal(d.Rate);
+					Settings.Default.ReconcileExchangeRate = Convert.ToDecimal(data.Rate);
 					Settings.Default.Save();
 				}
 				catch { }
@@ -409,17 +409,17 @@ namespace Com.CalvaZa.RemoteShip.Plugins.ESTDesktop
 
 			for (int i = 0; i < requests.Count; i++)
 			{
-				int num;
+				int orderId;
 
 				// The order id travels in customer-ref1 on export. A missing reference, a missing
 				// value or a non-number is read as 0, and such requests are left out.
-				try { num = int.Parse(requests[i].DeliverySpecification.Reference.CustomerReference1); }
-				catch { num = 0; }
+				try { orderId = int.Parse(requests[i].DeliverySpecification.Reference.CustomerReference1); }
+				catch { orderId = 0; }
 
 				// Orders are later looked up by this id through FindByReference1, so only requests
 				// whose reference parses to a non-zero id can be matched to an order.
-				if (num != 0)
-					orderIds.Add(num);
+				if (orderId != 0)
+					orderIds.Add(orderId);
 			}
 
 			host.ShowSplash("Please wait while the orders are retrieved from the central database...");
@@ -455,12 +455,11 @@ namespace Com.CalvaZa.RemoteShip.Plugins.ESTDesktop
 							{
 								try
 								{
-									DateTimeOffset x = Rfc822DateTime.Parse(req.ReconcileDetails.ReconcileDate);
-									date = x.LocalDateTime;
+									date = Rfc822DateTime.Parse(req.ReconcileDetails.ReconcileDate).LocalDateTime;
 								}
-								catch (Exception x)
+								catch (Exception exc)
 								{
-									host.LogError("Unable to parse EST ship date", x);
+									host.LogError("Unable to parse EST ship date", exc);
 								}
 							}
 
@@ -470,17 +469,15 @@ namespace Com.CalvaZa.RemoteShip.Plugins.ESTDesktop
 							order.ShippingDate = date.Add(host.TimeOffset);
 
 							if (req.DeliverySpecification.ItemSpecification != null && req.DeliverySpecification.ItemSpecification.PhysicalCharacteristics != null)
-								order.ShippingWeightTotal = KilosToPounds((decimal)req.DeliverySpecification.ItemSpecification.PhysicalCharacteristics.Weight / 1000M);
+								order.ShippingWeightTotal = KilosToPounds(req.DeliverySpecification.ItemSpecification.PhysicalCharacteristics.Weight / 1000M);
 
 							if (Settings.Default.ReconcileShipPrice && req.PricingResult != null)
 							{
-								decimal x = req.PricingResult.DueAmount;
 								// The due amount is multiplied by the stored CAD-to-USD rate and
 								// rounded to four places. Example: 12.50 at a rate of 0.8 gives
 								// 10.0000. If the rate refresh above failed, the last saved rate
 								// is used.
-								x = Math.Round(x * Settings.Default.ReconcileExchangeRate, 4);
-								order.ShippingPriceTotal = x;
+								order.ShippingPriceTotal = Math.Round(req.PricingResult.DueAmount * Settings.Default.ReconcileExchangeRate, 4);
 							}
 						}
 					}
@@ -527,14 +524,12 @@ namespace Com.CalvaZa.RemoteShip.Plugins.ESTDesktop
 
 		decimal PoundsToKilos(decimal pounds)
 		{
-			decimal num = 2.2M;
-			return Math.Round(pounds / num, 2);
+			return Math.Round(pounds / 2.2M, 2);
 		}
 
 		decimal KilosToPounds(decimal kilos)
 		{
-			decimal num = 2.2M;
-			return Math.Round(kilos * num, 2);
+			return Math.Round(kilos * 2.2M, 2);
 		}
 
 		#endregion
