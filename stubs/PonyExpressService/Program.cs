@@ -1,6 +1,6 @@
 // Stand-in for the PonyExpress data exchange service (not reachable here): a small console server on
 // 127.0.0.1 that answers the SOAP operation sendDataToPony (document/literal, SOAP 1.1) at
-// http://127.0.0.1:<port>/DataExchange/, as 016's DataExchangeService proxy sends it.
+// http://127.0.0.1:<port>/DataExchange/, as the PonyExpress library's DataExchangeService proxy sends it.
 // A request without delivery_number or dest_city gets status "error" and no pony_number; any other gets
 // status "accepted" and the waybill number "PX" + delivery_number.
 //
