@@ -66,11 +66,11 @@ namespace Com.CalvaZa.RemoteShip.Plugins.Fedex.ShipManager
             // User settings are kept per assembly version, so a new version would start with empty
             // paths. Upgrade copies the previous version's values forward. Storing the current
             // version makes this run only once per version.
-            string exe = Assembly.GetExecutingAssembly().GetName().Version.ToString();
-            if (Com.CalvaZa.RemoteShip.Plugins.Fedex.ShipManager.Properties.Settings.Default.ApplicationVersion != exe)
+            string version = Assembly.GetExecutingAssembly().GetName().Version.ToString();
+            if (Com.CalvaZa.RemoteShip.Plugins.Fedex.ShipManager.Properties.Settings.Default.ApplicationVersion != version)
             {
                 global::Com.CalvaZa.RemoteShip.Plugins.Fedex.ShipManager.Properties.Settings.Default.Upgrade();
-                global::Com.CalvaZa.RemoteShip.Plugins.Fedex.ShipManager.Properties.Settings.Default.ApplicationVersion = exe;
+                global::Com.CalvaZa.RemoteShip.Plugins.Fedex.ShipManager.Properties.Settings.Default.ApplicationVersion = version;
                 global::Com.CalvaZa.RemoteShip.Plugins.Fedex.ShipManager.Properties.Settings.Default.Save();
             }
         }
@@ -259,12 +259,12 @@ namespace Com.CalvaZa.RemoteShip.Plugins.Fedex.ShipManager
                                     // the import with a message: orders updated earlier in the loop
                                     // keep their changes unsent, and the file is kept.
                                     order.ShippingWeightTotal = Decimal.Parse(record.Weight, CultureInfo.InvariantCulture);
-                                    DateTime haShipDate = DateTime.Parse(record.ShipDate);
-                                    order.ShippingDateLocal = haShipDate;
+                                    DateTime shipDate = DateTime.Parse(record.ShipDate);
+                                    order.ShippingDateLocal = shipDate;
                                     // ShippingDateLocal keeps the file's date and ShippingDate
                                     // adds host.TimeOffset. For example, a date read as 00:00 with
                                     // a 5-hour offset is stored as 05:00.
-                                    order.ShippingDate = haShipDate.Add(host.TimeOffset);
+                                    order.ShippingDate = shipDate.Add(host.TimeOffset);
                                     order.ShippingPriceTotal = Decimal.Parse(record.Price, CultureInfo.InvariantCulture);
                                 }
                             }
