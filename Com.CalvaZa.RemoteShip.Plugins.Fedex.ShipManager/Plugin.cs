@@ -114,11 +114,11 @@ namespace Com.CalvaZa.RemoteShip.Plugins.Fedex.ShipManager
                 {
                     // Only unshipped orders for this carrier are requested: every matching order,
                     // or just the selected ones.
-                    orders = host.GetFilteredOrdersList(expr, true, new List<Byte> { (Byte)ShipStatus.Unshipped }, (Byte)ShipCarrier.Fedex, true);
+                    orders = host.GetFilteredOrdersList(expr, true, new List<Byte> { ShipStatus.Unshipped }, (Byte)ShipCarrier.Fedex, true);
                 }
                 else
                 {
-                    orders = host.GetSelectedOrdersList(expr, true, new List<Byte> { (Byte)ShipStatus.Unshipped }, (Byte)ShipCarrier.Fedex, true);
+                    orders = host.GetSelectedOrdersList(expr, true, new List<Byte> { ShipStatus.Unshipped }, (Byte)ShipCarrier.Fedex, true);
                 }
 
                 // With no orders the handler returns before the file is opened, so an earlier
@@ -250,9 +250,9 @@ namespace Com.CalvaZa.RemoteShip.Plugins.Fedex.ShipManager
                             {
                                 // Unshipped orders are always updated. Already shipped ones are
                                 // overwritten only when SkipShipped is off.
-                                if (order.ShipStatusId != (Byte)ShipStatus.Shipped || !importForm.SkipShipped)
+                                if (order.ShipStatusId != ShipStatus.Shipped || !importForm.SkipShipped)
                                 {
-                                    order.ShipStatusId = (Byte)ShipStatus.Shipped;
+                                    order.ShipStatusId = ShipStatus.Shipped;
                                     order.TrackingNumber = record.TrackingNumber;
                                     // Weight and price have a '.' decimal point whatever the
                                     // culture. A weight, date or price that does not parse stops
