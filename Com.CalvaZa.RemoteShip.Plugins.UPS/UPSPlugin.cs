@@ -171,16 +171,16 @@ namespace Com.CalvaZa.RemoteShip.Plugins.UPS
             Expression<Func<Order, bool>> filter = null;
             if (this.exportForm.ExportFulFillOnly)
             {
-                filter = x => x.ShipStatusId == 2;
+                filter = x => x.ShipStatusId == ShipStatus.FulFill;
             }
 
             if (this.exportForm.ExportAll)
             {
-                orders = this.host.GetFilteredOrdersList(filter, true, new List<byte>() { 2 }, 3, true);
+                orders = this.host.GetFilteredOrdersList(filter, true, new List<byte>() { ShipStatus.FulFill }, ShipStatus.PendingShip, true);
             }
             else
             {
-                orders = this.host.GetSelectedOrdersList(filter, true, new List<byte>() { 2 }, 3, true);
+                orders = this.host.GetSelectedOrdersList(filter, true, new List<byte>() { ShipStatus.FulFill }, ShipStatus.PendingShip, true);
             }
 
             if (orders == null || orders.Count == 0)
@@ -340,7 +340,7 @@ namespace Com.CalvaZa.RemoteShip.Plugins.UPS
                     continue;
                 }
 
-                if (o.ShipStatusId != 3 && this.importForm.PendingShipOnly)
+                if (o.ShipStatusId != ShipStatus.PendingShip && this.importForm.PendingShipOnly)
                 {
                     continue;
                 }
@@ -349,7 +349,7 @@ namespace Com.CalvaZa.RemoteShip.Plugins.UPS
                 {
                     continue;
                 }
-                o.ShipStatusId = 10;
+                o.ShipStatusId = ShipStatus.Shipped;
                 o.TrackingNumber = s.PackageTrackingNumber;
                 o.ShippingWeightTotal = s.ShipmentInformationBillableWeight;
                 o.ShippingDate = s.ShipmentInformationPickupDate;
