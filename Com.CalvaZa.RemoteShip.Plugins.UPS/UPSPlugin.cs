@@ -332,28 +332,28 @@ namespace Com.CalvaZa.RemoteShip.Plugins.UPS
 
             this.host.ShowSplash("Please wait while orders are updated with the imported information...");
 
-            foreach (Shipment s in shipments)
+            foreach (Shipment shipment in shipments)
             {
-                Order o = this.host.GetOriginalRowById(s.PackageReference1.Value);
-                if (o == null)
+                Order order = this.host.GetOriginalRowById(shipment.PackageReference1.Value);
+                if (order == null)
                 {
                     continue;
                 }
 
-                if (o.ShipStatusId != ShipStatus.PendingShip && this.importForm.PendingShipOnly)
+                if (order.ShipStatusId != ShipStatus.PendingShip && this.importForm.PendingShipOnly)
                 {
                     continue;
                 }
 
-                if (!s.ShipmentInformationVoidIndicator.Equals("N"))
+                if (!shipment.ShipmentInformationVoidIndicator.Equals("N"))
                 {
                     continue;
                 }
-                o.ShipStatusId = ShipStatus.Shipped;
-                o.TrackingNumber = s.PackageTrackingNumber;
-                o.ShippingWeightTotal = s.ShipmentInformationBillableWeight;
-                o.ShippingDate = s.ShipmentInformationPickupDate;
-                o.ShippingPriceTotal = s.ShipmentInformationTotalShipmentCharge;
+                order.ShipStatusId = ShipStatus.Shipped;
+                order.TrackingNumber = shipment.PackageTrackingNumber;
+                order.ShippingWeightTotal = shipment.ShipmentInformationBillableWeight;
+                order.ShippingDate = shipment.ShipmentInformationPickupDate;
+                order.ShippingPriceTotal = shipment.ShipmentInformationTotalShipmentCharge;
             }
 
             this.host.ResumeThreads();
