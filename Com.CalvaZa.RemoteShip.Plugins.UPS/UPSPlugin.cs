@@ -383,8 +383,7 @@ namespace Com.CalvaZa.RemoteShip.Plugins.UPS
                 {
                     try
                     {
-                        Shipment s = csvr.GetRecord<Shipment>();
-                        shipments.Add(s);
+                        shipments.Add(csvr.GetRecord<Shipment>());
                     }
                     catch
                     {
