@@ -152,8 +152,7 @@ namespace Com.CalvaZa.RemoteShip.Plugins.UPSConnect
                                     foreach (OrderItem selOrder in order.OrderItems.Where(x => x.ShipType == (int)ItemShipCategory.Local))
                                     {
                                         item = selOrder.SKU;
-                                        int variance = selOrder.Quantity;
-                                        qty = variance.ToString();
+                                        qty = selOrder.Quantity.ToString();
 
                                         desc = selOrder.Description;
 
@@ -257,8 +256,7 @@ namespace Com.CalvaZa.RemoteShip.Plugins.UPSConnect
                                             foreach (OrderItem packageOrder in selOrder.PackageItems.Where(x => x.ShipType == (int)ItemShipCategory.Local))
                                             {
                                                 item = packageOrder.SKU;
-                                                int varianc01 = packageOrder.Quantity;
-                                                qty = varianc01.ToString();
+                                                qty = packageOrder.Quantity.ToString();
                                                 desc = packageOrder.Description;
 
                                                 switch (item)
