@@ -149,12 +149,12 @@ namespace Com.CalvaZa.RemoteShip.Plugins.UPSConnect
 
                                 if (order.OrderItems != null && order.OrderItems.Count > 0)
                                 {
-                                    foreach (OrderItem selOrder in order.OrderItems.Where(x => x.ShipType == (int)ItemShipCategory.Local))
+                                    foreach (OrderItem orderItem in order.OrderItems.Where(x => x.ShipType == (int)ItemShipCategory.Local))
                                     {
-                                        item = selOrder.SKU;
-                                        qty = selOrder.Quantity.ToString();
+                                        item = orderItem.SKU;
+                                        qty = orderItem.Quantity.ToString();
 
-                                        desc = selOrder.Description;
+                                        desc = orderItem.Description;
 
                                         // Each known product SKU maps to a tariff code and a unit
                                         // weight. The same table is repeated for package parts
@@ -247,17 +247,17 @@ namespace Com.CalvaZa.RemoteShip.Plugins.UPSConnect
                                         // quantity, rounded to two decimals. Example: SKU "4009"
                                         // with quantity 3 gives 0.88 * 3 = 2.64. An unknown SKU
                                         // gives 0.00 and an empty tariff code.
-                                        extWgt = Math.Round(unitWgt * selOrder.Quantity, 2);
+                                        extWgt = Math.Round(unitWgt * orderItem.Quantity, 2);
 
                                         // build up the line paragraphs
                                         string shipLines = "\"" + item + "\",\"" + qty + "\",\"EA\",\"" + desc + "\",\"\",\"\",\"" + sku + "\",\"CA\",\"" + unitWgt + "\",\"" + extWgt + "\"";
-                                        if (selOrder.PackageItems != null && selOrder.PackageItems.Count > 0)
+                                        if (orderItem.PackageItems != null && orderItem.PackageItems.Count > 0)
                                         {
-                                            foreach (OrderItem packageOrder in selOrder.PackageItems.Where(x => x.ShipType == (int)ItemShipCategory.Local))
+                                            foreach (OrderItem packageItem in orderItem.PackageItems.Where(x => x.ShipType == (int)ItemShipCategory.Local))
                                             {
-                                                item = packageOrder.SKU;
-                                                qty = packageOrder.Quantity.ToString();
-                                                desc = packageOrder.Description;
+                                                item = packageItem.SKU;
+                                                qty = packageItem.Quantity.ToString();
+                                                desc = packageItem.Description;
 
                                                 switch (item)
                                                 {
@@ -342,7 +342,7 @@ namespace Com.CalvaZa.RemoteShip.Plugins.UPSConnect
                                                         unitWgt = 0.00M;
                                                         break;
                                                 }
-                                                extWgt = Math.Round(unitWgt * packageOrder.Quantity, 2);
+                                                extWgt = Math.Round(unitWgt * packageItem.Quantity, 2);
 
                                                 // build up the child line paragraphs
                                                 shipLines = "\"" + item + "\",\"" + qty + "\",\"EA\",\"" + desc + "\",\"\",\"\",\"" + sku + "\",\"CA\",\"" + unitWgt + "\",\"" + extWgt + "\"";
