@@ -532,17 +532,17 @@ namespace Com.CalvaZa.RemoteShip.Plugins.UPSConnect
         {
             // The factor 2.2 pounds per kilo is used, with the result rounded to two decimals.
             // Example: 11 lb gives 5.00 kg.
-            decimal kilos = (decimal)2.2;
+            decimal poundsPerKilo = 2.2M;
 
-            return Math.Round(pounds / kilos, 2);
+            return Math.Round(pounds / poundsPerKilo, 2);
         }
         private decimal KilosToPounds(decimal kilos)
         { 
             // Uses the same 2.2 factor as PoundsToKilos, so a round trip can differ by rounding.
             // Example: 1 kg gives 2.20 lb.
-            decimal pounds = (decimal)2.2;
+            decimal poundsPerKilo = 2.2M;
 
-            return Math.Round(kilos * pounds, 2);
+            return Math.Round(kilos * poundsPerKilo, 2);
         }
         private decimal LocalToDollar(decimal val, decimal exchRate)
         {
