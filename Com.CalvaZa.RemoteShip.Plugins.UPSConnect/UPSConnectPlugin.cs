@@ -101,18 +101,18 @@ namespace Com.CalvaZa.RemoteShip.Plugins.UPSConnect
                     // call decides which ones are exported.
                     if (exportForm.ExportFulFillOnly)
                     {
-                        filter = x => x.ShipStatusId == (byte)ShipStatus.FulFill;
+                        filter = x => x.ShipStatusId == ShipStatus.FulFill;
                     }
 
                     if (exportForm.ExportAll)
                     {
                         // Only FulFill orders are taken. The remaining arguments are passed to the
                         // host together with PendingShip, the status the import later checks for.
-                        orders = this.host.GetFilteredOrdersList(filter, true, new List<byte>(new byte[] { (byte)ShipStatus.FulFill }), (byte)ShipStatus.PendingShip, true);
+                        orders = this.host.GetFilteredOrdersList(filter, true, new List<byte>(new byte[] { ShipStatus.FulFill }), ShipStatus.PendingShip, true);
                     }
                     else
                     {
-                        orders = this.host.GetSelectedOrdersList(filter, true, new List<byte>(new byte[] { (byte)ShipStatus.FulFill }), (byte)ShipStatus.PendingShip, true);
+                        orders = this.host.GetSelectedOrdersList(filter, true, new List<byte>(new byte[] { ShipStatus.FulFill }), ShipStatus.PendingShip, true);
                     }
                     if (orders != null && orders.Count > 0)
                     {
@@ -461,9 +461,9 @@ namespace Com.CalvaZa.RemoteShip.Plugins.UPSConnect
                     // Only PendingShip orders are marked shipped, unless the user cleared
                     // PendingShipOnly, in which case every matched order is overwritten, including
                     // ones already shipped.
-                    if (order.ShipStatusId == (byte)ShipStatus.PendingShip || !this.importForm.PendingShipOnly)
+                    if (order.ShipStatusId == ShipStatus.PendingShip || !this.importForm.PendingShipOnly)
                     {
-                        order.ShipStatusId = (byte)ShipStatus.Shipped;
+                        order.ShipStatusId = ShipStatus.Shipped;
                         order.TrackingNumber = shipment.F2;
                         order.ShippingDate = DateTime.Now;
                     }
