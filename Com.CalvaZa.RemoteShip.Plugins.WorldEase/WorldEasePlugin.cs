@@ -214,11 +214,11 @@ namespace Com.CalvaZa.RemoteShip.Plugins.WorldEase
 
                         if (exportForm.ExportAll)
                         {
-                            list = host.GetFilteredOrdersList(predicate, false, null, 3, false);
+                            list = host.GetFilteredOrdersList(predicate, false, null, ShipStatus.PendingShip, false);
                         }
                         else
                         {
-                            list = host.GetSelectedOrdersList(predicate, false, null, 3, false);
+                            list = host.GetSelectedOrdersList(predicate, false, null, ShipStatus.PendingShip, false);
                         }
 
 
@@ -294,9 +294,9 @@ namespace Com.CalvaZa.RemoteShip.Plugins.WorldEase
                                         // pending shipment when PendingShipOnly is set. Rows with
                                         // any other status keep it.
                                         Order oriRow = host.GetOriginalRowById(order.Id);
-                                        if (oriRow != null && oriRow.ShipStatusId == 2)
+                                        if (oriRow != null && oriRow.ShipStatusId == ShipStatus.FulFill)
                                         {
-                                            oriRow.ShipStatusId = 3;
+                                            oriRow.ShipStatusId = ShipStatus.PendingShip;
                                         }
                                         cnt++;
                                         // Only the quoted fields are wrapped in quotes, and no
@@ -469,7 +469,7 @@ namespace Com.CalvaZa.RemoteShip.Plugins.WorldEase
                             Order row = host.GetOriginalRowById(land.PackageReferenceNumberValue1);
                             if (row != null)
                             {
-                                if (row.ShipStatusId == 3 || !importLandForm.PendingShipOnly)
+                                if (row.ShipStatusId == ShipStatus.PendingShip || !importLandForm.PendingShipOnly)
                                 {
                                     // Landing confirmations never set the tracking number. They
                                     // only mark an order as delivered when the order already
@@ -483,7 +483,7 @@ namespace Com.CalvaZa.RemoteShip.Plugins.WorldEase
                                         && DateTime.TryParseExact(land.PackageActivityDate, "yyyyMMdd", null, DateTimeStyles.None, out dt)
                                         && DateTime.TryParseExact(land.PackageActivityTime, "HHmmss", null, DateTimeStyles.None, out dt1))
                                     {
-                                        row.ShipStatusId = 10;
+                                        row.ShipStatusId = ShipStatus.Shipped;
                                         dt = dt.AddHours(dt1.Hour);
                                         dt = dt.AddMinutes(dt1.Minute);
                                         dt = dt.AddSeconds(dt1.Second);
@@ -549,13 +549,13 @@ namespace Com.CalvaZa.RemoteShip.Plugins.WorldEase
                             Order row = host.GetOriginalRowById(shipment.PackageReference1);
                             if (row != null)
                             {
-                                if (row.ShipStatusId == 3 || !importForm.PendingShipOnly)
+                                if (row.ShipStatusId == ShipStatus.PendingShip || !importForm.PendingShipOnly)
                                 {
                                     // Voided shipments, and any indicator other than exactly "N",
                                     // are ignored. A null indicator throws here.
                                     if (shipment.ShipmentInformationVoidIndicator.Equals("N"))
                                     {
-                                        row.ShipStatusId = 10;
+                                        row.ShipStatusId = ShipStatus.Shipped;
                                         row.TrackingNumber = shipment.PackageTrackingNumber;
                                         row.ShippingWeightTotal = shipment.ShipmentInformationBillableWeight;
                                         row.ShippingDate = shipment.ShipmentInformationPickupDate;
