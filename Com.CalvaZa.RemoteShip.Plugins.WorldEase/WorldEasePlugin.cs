@@ -263,11 +263,11 @@ namespace Com.CalvaZa.RemoteShip.Plugins.WorldEase
                                         {
                                             if (item.PackageItems != null && item.PackageItems.Count > 0)
                                             {
-                                                foreach (OrderItem item1 in item.PackageItems.Where(x => x.ShipType == 0))
+                                                foreach (OrderItem packageItem in item.PackageItems.Where(x => x.ShipType == 0))
                                                 {
-                                                    if (!item1.HarmonizationPrice.HasValue ||
-                                                        String.IsNullOrEmpty(item1.HarmonizationCode) ||
-                                                        String.IsNullOrEmpty(item1.HarmonizationCountryOrigin))
+                                                    if (!packageItem.HarmonizationPrice.HasValue ||
+                                                        String.IsNullOrEmpty(packageItem.HarmonizationCode) ||
+                                                        String.IsNullOrEmpty(packageItem.HarmonizationCountryOrigin))
                                                     {
                                                         isValid = false;
                                                         break;
@@ -314,12 +314,12 @@ namespace Com.CalvaZa.RemoteShip.Plugins.WorldEase
                                             {
                                                 if (item.PackageItems != null && item.PackageItems.Count > 0)
                                                 {
-                                                    foreach (OrderItem pi in item.PackageItems.Where(x => x.ShipType == 0))
+                                                    foreach (OrderItem packageItem in item.PackageItems.Where(x => x.ShipType == 0))
                                                     {
                                                         // accountNumber is always passed as null here, so
                                                         // the Shipper_Number column of every invoice row is
                                                         // written as an empty quoted field.
-                                                        swInvoice.WriteLine(BuildInvoiceRow(pi, order, null));
+                                                        swInvoice.WriteLine(BuildInvoiceRow(packageItem, order, null));
                                                     }
                                                 }
                                                 else
