@@ -478,16 +478,16 @@ namespace Com.CalvaZa.RemoteShip.Plugins.WorldEase
                                     // A record whose date or time doesn't parse is skipped.
                                     // For example, date "20240105" and time "143007" give
                                     // 2024-01-05 14:30:07.
-                                    DateTime dt, dt1;
+                                    DateTime date, time;
                                     if (row.TrackingNumber == land.TrackingNumber
-                                        && DateTime.TryParseExact(land.PackageActivityDate, "yyyyMMdd", null, DateTimeStyles.None, out dt)
-                                        && DateTime.TryParseExact(land.PackageActivityTime, "HHmmss", null, DateTimeStyles.None, out dt1))
+                                        && DateTime.TryParseExact(land.PackageActivityDate, "yyyyMMdd", null, DateTimeStyles.None, out date)
+                                        && DateTime.TryParseExact(land.PackageActivityTime, "HHmmss", null, DateTimeStyles.None, out time))
                                     {
                                         row.ShipStatusId = ShipStatus.Shipped;
-                                        dt = dt.AddHours(dt1.Hour);
-                                        dt = dt.AddMinutes(dt1.Minute);
-                                        dt = dt.AddSeconds(dt1.Second);
-                                        row.ShippingDate = dt;
+                                        date = date.AddHours(time.Hour);
+                                        date = date.AddMinutes(time.Minute);
+                                        date = date.AddSeconds(time.Second);
+                                        row.ShippingDate = date;
                                     }
                                 }
                             }
