@@ -29,16 +29,16 @@ namespace Com.CalvaZa.RemoteShip.Plugins.WorldEase
         public WorldEasePlugin()
         {
             commands = new List<Command>();
-            Command com1 = new Command("WorldEase Export", new EventHandler(Export), true, true, false, 0);
-            commands.Add(com1);
-            com1 = new Command("WorldEase Import", new EventHandler(Import), true, true, false, 1);
-            commands.Add(com1);
-            com1 = new Command("Landing Confirmation", new EventHandler(LandConfirm), true, true, false, 2);
-            commands.Add(com1);
-            com1 = new Command("Configure", new EventHandler(Configure), true, false, false, 3);
-            commands.Add(com1);
-            com1 = new Command("About", new EventHandler(About), true, false, false, 5);
-            commands.Add(com1);
+            Command command = new Command("WorldEase Export", new EventHandler(Export), true, true, false, 0);
+            commands.Add(command);
+            command = new Command("WorldEase Import", new EventHandler(Import), true, true, false, 1);
+            commands.Add(command);
+            command = new Command("Landing Confirmation", new EventHandler(LandConfirm), true, true, false, 2);
+            commands.Add(command);
+            command = new Command("Configure", new EventHandler(Configure), true, false, false, 3);
+            commands.Add(command);
+            command = new Command("About", new EventHandler(About), true, false, false, 5);
+            commands.Add(command);
 
             iconHolder = new IconHolder();
 
