@@ -66,11 +66,11 @@ namespace Com.CalvaZa.RemoteShip.Plugins.Fedex.ShipManager
             // User settings are kept per assembly version, so a new version would start with empty
             // paths. Upgrade copies the previous version's values forward. Storing the current
             // version makes this run only once per version.
-            string exe = Assembly.GetExecutingAssembly().GetName().Version.ToString();
-            if (Com.CalvaZa.RemoteShip.Plugins.Fedex.ShipManager.Properties.Settings.Default.ApplicationVersion != exe)
+            string version = Assembly.GetExecutingAssembly().GetName().Version.ToString();
+            if (Com.CalvaZa.RemoteShip.Plugins.Fedex.ShipManager.Properties.Settings.Default.ApplicationVersion != version)
             {
                 global::Com.CalvaZa.RemoteShip.Plugins.Fedex.ShipManager.Properties.Settings.Default.Upgrade();
-                global::Com.CalvaZa.RemoteShip.Plugins.Fedex.ShipManager.Properties.Settings.Default.ApplicationVersion = exe;
+                global::Com.CalvaZa.RemoteShip.Plugins.Fedex.ShipManager.Properties.Settings.Default.ApplicationVersion = version;
                 global::Com.CalvaZa.RemoteShip.Plugins.Fedex.ShipManager.Properties.Settings.Default.Save();
             }
         }
@@ -114,11 +114,11 @@ namespace Com.CalvaZa.RemoteShip.Plugins.Fedex.ShipManager
                 {
                     // Only unshipped orders for this carrier are requested: every matching order,
                     // or just the selected ones.
-                    orders = host.GetFilteredOrdersList(expr, true, new List<Byte> { (Byte)ShipStatus.Unshipped }, (Byte)ShipCarrier.Fedex, true);
+                    orders = host.GetFilteredOrdersList(expr, true, new List<Byte> { ShipStatus.Unshipped }, (Byte)ShipCarrier.Fedex, true);
                 }
                 else
                 {
-                    orders = host.GetSelectedOrdersList(expr, true, new List<Byte> { (Byte)ShipStatus.Unshipped }, (Byte)ShipCarrier.Fedex, true);
+                    orders = host.GetSelectedOrdersList(expr, true, new List<Byte> { ShipStatus.Unshipped }, (Byte)ShipCarrier.Fedex, true);
                 }
 
                 // With no orders the handler returns before the file is opened, so an earlier
@@ -250,21 +250,21 @@ namespace Com.CalvaZa.RemoteShip.Plugins.Fedex.ShipManager
                             {
                                 // Unshipped orders are always updated. Already shipped ones are
                                 // overwritten only when SkipShipped is off.
-                                if (order.ShipStatusId != (Byte)ShipStatus.Shipped || !importForm.SkipShipped)
+                                if (order.ShipStatusId != ShipStatus.Shipped || !importForm.SkipShipped)
                                 {
-                                    order.ShipStatusId = (Byte)ShipStatus.Shipped;
+                                    order.ShipStatusId = ShipStatus.Shipped;
                                     order.TrackingNumber = record.TrackingNumber;
                                     // Weight and price have a '.' decimal point whatever the
                                     // culture. A weight, date or price that does not parse stops
                                     // the import with a message: orders updated earlier in the loop
                                     // keep their changes unsent, and the file is kept.
                                     order.ShippingWeightTotal = Decimal.Parse(record.Weight, CultureInfo.InvariantCulture);
-                                    DateTime haShipDate = DateTime.Parse(record.ShipDate);
-                                    order.ShippingDateLocal = haShipDate;
+                                    DateTime shipDate = DateTime.Parse(record.ShipDate);
+                                    order.ShippingDateLocal = shipDate;
                                     // ShippingDateLocal keeps the file's date and ShippingDate
                                     // adds host.TimeOffset. For example, a date read as 00:00 with
                                     // a 5-hour offset is stored as 05:00.
-                                    order.ShippingDate = haShipDate.Add(host.TimeOffset);
+                                    order.ShippingDate = shipDate.Add(host.TimeOffset);
                                     order.ShippingPriceTotal = Decimal.Parse(record.Price, CultureInfo.InvariantCulture);
                                 }
                             }

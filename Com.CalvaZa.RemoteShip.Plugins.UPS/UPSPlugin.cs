@@ -171,16 +171,16 @@ namespace Com.CalvaZa.RemoteShip.Plugins.UPS
             Expression<Func<Order, bool>> filter = null;
             if (this.exportForm.ExportFulFillOnly)
             {
-                filter = x => x.ShipStatusId == 2;
+                filter = x => x.ShipStatusId == ShipStatus.FulFill;
             }
 
             if (this.exportForm.ExportAll)
             {
-                orders = this.host.GetFilteredOrdersList(filter, true, new List<byte>() { 2 }, 3, true);
+                orders = this.host.GetFilteredOrdersList(filter, true, new List<byte>() { ShipStatus.FulFill }, ShipStatus.PendingShip, true);
             }
             else
             {
-                orders = this.host.GetSelectedOrdersList(filter, true, new List<byte>() { 2 }, 3, true);
+                orders = this.host.GetSelectedOrdersList(filter, true, new List<byte>() { ShipStatus.FulFill }, ShipStatus.PendingShip, true);
             }
 
             if (orders == null || orders.Count == 0)
@@ -332,28 +332,28 @@ namespace Com.CalvaZa.RemoteShip.Plugins.UPS
 
             this.host.ShowSplash("Please wait while orders are updated with the imported information...");
 
-            foreach (Shipment s in shipments)
+            foreach (Shipment shipment in shipments)
             {
-                Order o = this.host.GetOriginalRowById(s.PackageReference1.Value);
-                if (o == null)
+                Order order = this.host.GetOriginalRowById(shipment.PackageReference1.Value);
+                if (order == null)
                 {
                     continue;
                 }
 
-                if (o.ShipStatusId != 3 && this.importForm.PendingShipOnly)
+                if (order.ShipStatusId != ShipStatus.PendingShip && this.importForm.PendingShipOnly)
                 {
                     continue;
                 }
 
-                if (!s.ShipmentInformationVoidIndicator.Equals("N"))
+                if (!shipment.ShipmentInformationVoidIndicator.Equals("N"))
                 {
                     continue;
                 }
-                o.ShipStatusId = 10;
-                o.TrackingNumber = s.PackageTrackingNumber;
-                o.ShippingWeightTotal = s.ShipmentInformationBillableWeight;
-                o.ShippingDate = s.ShipmentInformationPickupDate;
-                o.ShippingPriceTotal = s.ShipmentInformationTotalShipmentCharge;
+                order.ShipStatusId = ShipStatus.Shipped;
+                order.TrackingNumber = shipment.PackageTrackingNumber;
+                order.ShippingWeightTotal = shipment.ShipmentInformationBillableWeight;
+                order.ShippingDate = shipment.ShipmentInformationPickupDate;
+                order.ShippingPriceTotal = shipment.ShipmentInformationTotalShipmentCharge;
             }
 
             this.host.ResumeThreads();
@@ -383,8 +383,7 @@ namespace Com.CalvaZa.RemoteShip.Plugins.UPS
                 {
                     try
                     {
-                        Shipment s = csvr.GetRecord<Shipment>();
-                        shipments.Add(s);
+                        shipments.Add(csvr.GetRecord<Shipment>());
                     }
                     catch
                     {

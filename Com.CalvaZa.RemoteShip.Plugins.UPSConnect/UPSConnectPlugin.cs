@@ -101,18 +101,18 @@ namespace Com.CalvaZa.RemoteShip.Plugins.UPSConnect
                     // call decides which ones are exported.
                     if (exportForm.ExportFulFillOnly)
                     {
-                        filter = x => x.ShipStatusId == (byte)ShipStatus.FulFill;
+                        filter = x => x.ShipStatusId == ShipStatus.FulFill;
                     }
 
                     if (exportForm.ExportAll)
                     {
                         // Only FulFill orders are taken. The remaining arguments are passed to the
                         // host together with PendingShip, the status the import later checks for.
-                        orders = this.host.GetFilteredOrdersList(filter, true, new List<byte>(new byte[] { (byte)ShipStatus.FulFill }), (byte)ShipStatus.PendingShip, true);
+                        orders = this.host.GetFilteredOrdersList(filter, true, new List<byte>(new byte[] { ShipStatus.FulFill }), ShipStatus.PendingShip, true);
                     }
                     else
                     {
-                        orders = this.host.GetSelectedOrdersList(filter, true, new List<byte>(new byte[] { (byte)ShipStatus.FulFill }), (byte)ShipStatus.PendingShip, true);
+                        orders = this.host.GetSelectedOrdersList(filter, true, new List<byte>(new byte[] { ShipStatus.FulFill }), ShipStatus.PendingShip, true);
                     }
                     if (orders != null && orders.Count > 0)
                     {
@@ -149,13 +149,12 @@ namespace Com.CalvaZa.RemoteShip.Plugins.UPSConnect
 
                                 if (order.OrderItems != null && order.OrderItems.Count > 0)
                                 {
-                                    foreach (OrderItem selOrder in order.OrderItems.Where(x => x.ShipType == (int)ItemShipCategory.Local))
+                                    foreach (OrderItem orderItem in order.OrderItems.Where(x => x.ShipType == (int)ItemShipCategory.Local))
                                     {
-                                        item = selOrder.SKU;
-                                        int variance = selOrder.Quantity;
-                                        qty = variance.ToString();
+                                        item = orderItem.SKU;
+                                        qty = orderItem.Quantity.ToString();
 
-                                        desc = selOrder.Description;
+                                        desc = orderItem.Description;
 
                                         // Each known product SKU maps to a tariff code and a unit
                                         // weight. The same table is repeated for package parts
@@ -248,18 +247,17 @@ namespace Com.CalvaZa.RemoteShip.Plugins.UPSConnect
                                         // quantity, rounded to two decimals. Example: SKU "4009"
                                         // with quantity 3 gives 0.88 * 3 = 2.64. An unknown SKU
                                         // gives 0.00 and an empty tariff code.
-                                        extWgt = Math.Round(unitWgt * selOrder.Quantity, 2);
+                                        extWgt = Math.Round(unitWgt * orderItem.Quantity, 2);
 
                                         // build up the line paragraphs
                                         string shipLines = "\"" + item + "\",\"" + qty + "\",\"EA\",\"" + desc + "\",\"\",\"\",\"" + sku + "\",\"CA\",\"" + unitWgt + "\",\"" + extWgt + "\"";
-                                        if (selOrder.PackageItems != null && selOrder.PackageItems.Count > 0)
+                                        if (orderItem.PackageItems != null && orderItem.PackageItems.Count > 0)
                                         {
-                                            foreach (OrderItem packageOrder in selOrder.PackageItems.Where(x => x.ShipType == (int)ItemShipCategory.Local))
+                                            foreach (OrderItem packageItem in orderItem.PackageItems.Where(x => x.ShipType == (int)ItemShipCategory.Local))
                                             {
-                                                item = packageOrder.SKU;
-                                                int varianc01 = packageOrder.Quantity;
-                                                qty = varianc01.ToString();
-                                                desc = packageOrder.Description;
+                                                item = packageItem.SKU;
+                                                qty = packageItem.Quantity.ToString();
+                                                desc = packageItem.Description;
 
                                                 switch (item)
                                                 {
@@ -344,7 +342,7 @@ namespace Com.CalvaZa.RemoteShip.Plugins.UPSConnect
                                                         unitWgt = 0.00M;
                                                         break;
                                                 }
-                                                extWgt = Math.Round(unitWgt * packageOrder.Quantity, 2);
+                                                extWgt = Math.Round(unitWgt * packageItem.Quantity, 2);
 
                                                 // build up the child line paragraphs
                                                 shipLines = "\"" + item + "\",\"" + qty + "\",\"EA\",\"" + desc + "\",\"\",\"\",\"" + sku + "\",\"CA\",\"" + unitWgt + "\",\"" + extWgt + "\"";
@@ -463,9 +461,9 @@ namespace Com.CalvaZa.RemoteShip.Plugins.UPSConnect
                     // Only PendingShip orders are marked shipped, unless the user cleared
                     // PendingShipOnly, in which case every matched order is overwritten, including
                     // ones already shipped.
-                    if (order.ShipStatusId == (byte)ShipStatus.PendingShip || !this.importForm.PendingShipOnly)
+                    if (order.ShipStatusId == ShipStatus.PendingShip || !this.importForm.PendingShipOnly)
                     {
-                        order.ShipStatusId = (byte)ShipStatus.Shipped;
+                        order.ShipStatusId = ShipStatus.Shipped;
                         order.TrackingNumber = shipment.F2;
                         order.ShippingDate = DateTime.Now;
                     }
@@ -534,17 +532,17 @@ namespace Com.CalvaZa.RemoteShip.Plugins.UPSConnect
         {
             // The factor 2.2 pounds per kilo is used, with the result rounded to two decimals.
             // Example: 11 lb gives 5.00 kg.
-            decimal kilos = (decimal)2.2;
+            decimal poundsPerKilo = 2.2M;
 
-            return Math.Round(pounds / kilos, 2);
+            return Math.Round(pounds / poundsPerKilo, 2);
         }
         private decimal KilosToPounds(decimal kilos)
         { 
             // Uses the same 2.2 factor as PoundsToKilos, so a round trip can differ by rounding.
             // Example: 1 kg gives 2.20 lb.
-            decimal pounds = (decimal)2.2;
+            decimal poundsPerKilo = 2.2M;
 
-            return Math.Round(kilos * pounds, 2);
+            return Math.Round(kilos * poundsPerKilo, 2);
         }
         private decimal LocalToDollar(decimal val, decimal exchRate)
         {

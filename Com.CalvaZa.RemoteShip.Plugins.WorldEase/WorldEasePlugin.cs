@@ -29,16 +29,16 @@ namespace Com.CalvaZa.RemoteShip.Plugins.WorldEase
         public WorldEasePlugin()
         {
             commands = new List<Command>();
-            Command com1 = new Command("WorldEase Export", new EventHandler(Export), true, true, false, 0);
-            commands.Add(com1);
-            com1 = new Command("WorldEase Import", new EventHandler(Import), true, true, false, 1);
-            commands.Add(com1);
-            com1 = new Command("Landing Confirmation", new EventHandler(LandConfirm), true, true, false, 2);
-            commands.Add(com1);
-            com1 = new Command("Configure", new EventHandler(Configure), true, false, false, 3);
-            commands.Add(com1);
-            com1 = new Command("About", new EventHandler(About), true, false, false, 5);
-            commands.Add(com1);
+            Command command = new Command("WorldEase Export", new EventHandler(Export), true, true, false, 0);
+            commands.Add(command);
+            command = new Command("WorldEase Import", new EventHandler(Import), true, true, false, 1);
+            commands.Add(command);
+            command = new Command("Landing Confirmation", new EventHandler(LandConfirm), true, true, false, 2);
+            commands.Add(command);
+            command = new Command("Configure", new EventHandler(Configure), true, false, false, 3);
+            commands.Add(command);
+            command = new Command("About", new EventHandler(About), true, false, false, 5);
+            commands.Add(command);
 
             iconHolder = new IconHolder();
 
@@ -214,11 +214,11 @@ namespace Com.CalvaZa.RemoteShip.Plugins.WorldEase
 
                         if (exportForm.ExportAll)
                         {
-                            list = host.GetFilteredOrdersList(predicate, false, null, 3, false);
+                            list = host.GetFilteredOrdersList(predicate, false, null, ShipStatus.PendingShip, false);
                         }
                         else
                         {
-                            list = host.GetSelectedOrdersList(predicate, false, null, 3, false);
+                            list = host.GetSelectedOrdersList(predicate, false, null, ShipStatus.PendingShip, false);
                         }
 
 
@@ -263,11 +263,11 @@ namespace Com.CalvaZa.RemoteShip.Plugins.WorldEase
                                         {
                                             if (item.PackageItems != null && item.PackageItems.Count > 0)
                                             {
-                                                foreach (OrderItem item1 in item.PackageItems.Where(x => x.ShipType == 0))
+                                                foreach (OrderItem packageItem in item.PackageItems.Where(x => x.ShipType == 0))
                                                 {
-                                                    if (!item1.HarmonizationPrice.HasValue ||
-                                                        String.IsNullOrEmpty(item1.HarmonizationCode) ||
-                                                        String.IsNullOrEmpty(item1.HarmonizationCountryOrigin))
+                                                    if (!packageItem.HarmonizationPrice.HasValue ||
+                                                        String.IsNullOrEmpty(packageItem.HarmonizationCode) ||
+                                                        String.IsNullOrEmpty(packageItem.HarmonizationCountryOrigin))
                                                     {
                                                         isValid = false;
                                                         break;
@@ -294,9 +294,9 @@ namespace Com.CalvaZa.RemoteShip.Plugins.WorldEase
                                         // pending shipment when PendingShipOnly is set. Rows with
                                         // any other status keep it.
                                         Order oriRow = host.GetOriginalRowById(order.Id);
-                                        if (oriRow != null && oriRow.ShipStatusId == 2)
+                                        if (oriRow != null && oriRow.ShipStatusId == ShipStatus.FulFill)
                                         {
-                                            oriRow.ShipStatusId = 3;
+                                            oriRow.ShipStatusId = ShipStatus.PendingShip;
                                         }
                                         cnt++;
                                         // Only the quoted fields are wrapped in quotes, and no
@@ -314,12 +314,12 @@ namespace Com.CalvaZa.RemoteShip.Plugins.WorldEase
                                             {
                                                 if (item.PackageItems != null && item.PackageItems.Count > 0)
                                                 {
-                                                    foreach (OrderItem pi in item.PackageItems.Where(x => x.ShipType == 0))
+                                                    foreach (OrderItem packageItem in item.PackageItems.Where(x => x.ShipType == 0))
                                                     {
                                                         // accountNumber is always passed as null here, so
                                                         // the Shipper_Number column of every invoice row is
                                                         // written as an empty quoted field.
-                                                        swInvoice.WriteLine(BuildInvoiceRow(pi, order, null));
+                                                        swInvoice.WriteLine(BuildInvoiceRow(packageItem, order, null));
                                                     }
                                                 }
                                                 else
@@ -469,7 +469,7 @@ namespace Com.CalvaZa.RemoteShip.Plugins.WorldEase
                             Order row = host.GetOriginalRowById(land.PackageReferenceNumberValue1);
                             if (row != null)
                             {
-                                if (row.ShipStatusId == 3 || !importLandForm.PendingShipOnly)
+                                if (row.ShipStatusId == ShipStatus.PendingShip || !importLandForm.PendingShipOnly)
                                 {
                                     // Landing confirmations never set the tracking number. They
                                     // only mark an order as delivered when the order already
@@ -478,16 +478,16 @@ namespace Com.CalvaZa.RemoteShip.Plugins.WorldEase
                                     // A record whose date or time doesn't parse is skipped.
                                     // For example, date "20240105" and time "143007" give
                                     // 2024-01-05 14:30:07.
-                                    DateTime dt, dt1;
+                                    DateTime date, time;
                                     if (row.TrackingNumber == land.TrackingNumber
-                                        && DateTime.TryParseExact(land.PackageActivityDate, "yyyyMMdd", null, DateTimeStyles.None, out dt)
-                                        && DateTime.TryParseExact(land.PackageActivityTime, "HHmmss", null, DateTimeStyles.None, out dt1))
+                                        && DateTime.TryParseExact(land.PackageActivityDate, "yyyyMMdd", null, DateTimeStyles.None, out date)
+                                        && DateTime.TryParseExact(land.PackageActivityTime, "HHmmss", null, DateTimeStyles.None, out time))
                                     {
-                                        row.ShipStatusId = 10;
-                                        dt = dt.AddHours(dt1.Hour);
-                                        dt = dt.AddMinutes(dt1.Minute);
-                                        dt = dt.AddSeconds(dt1.Second);
-                                        row.ShippingDate = dt;
+                                        row.ShipStatusId = ShipStatus.Shipped;
+                                        date = date.AddHours(time.Hour);
+                                        date = date.AddMinutes(time.Minute);
+                                        date = date.AddSeconds(time.Second);
+                                        row.ShippingDate = date;
                                     }
                                 }
                             }
@@ -549,13 +549,13 @@ namespace Com.CalvaZa.RemoteShip.Plugins.WorldEase
                             Order row = host.GetOriginalRowById(shipment.PackageReference1);
                             if (row != null)
                             {
-                                if (row.ShipStatusId == 3 || !importForm.PendingShipOnly)
+                                if (row.ShipStatusId == ShipStatus.PendingShip || !importForm.PendingShipOnly)
                                 {
                                     // Voided shipments, and any indicator other than exactly "N",
                                     // are ignored. A null indicator throws here.
                                     if (shipment.ShipmentInformationVoidIndicator.Equals("N"))
                                     {
-                                        row.ShipStatusId = 10;
+                                        row.ShipStatusId = ShipStatus.Shipped;
                                         row.TrackingNumber = shipment.PackageTrackingNumber;
                                         row.ShippingWeightTotal = shipment.ShipmentInformationBillableWeight;
                                         row.ShippingDate = shipment.ShipmentInformationPickupDate;
