@@ -209,7 +209,7 @@ namespace Com.CalvaZa.RemoteShip.Plugins.WorldEase
                             // tree, so the host can apply it when it selects orders. The getter is
                             // looked up on OrderUpdate, not on Order. When ExportFulFillOnly is
                             // off, the predicate stays null and is passed to the host as is.
-                            predicate = Expression.Lambda<Func<Order, bool>>(Expression.Equal(Expression.Convert(Expression.Property(parameterExpression, typeof(OrderUpdate).GetMethod("get_ShipStatusId", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new Type[0], null)), typeof(int)), Expression.Constant(2, typeof(int))), new ParameterExpression[] { parameterExpression });
+                            predicate = Expression.Lambda<Func<Order, bool>>(Expression.Equal(Expression.Convert(Expression.Property(parameterExpression, typeof(OrderUpdate).GetMethod("get_ShipStatusId", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new Type[0], null)), typeof(int)), Expression.Constant((int)ShipStatus.FulFill, typeof(int))), new ParameterExpression[] { parameterExpression });
                         }
 
                         if (exportForm.ExportAll)
@@ -259,11 +259,11 @@ namespace Com.CalvaZa.RemoteShip.Plugins.WorldEase
                                         // leaves the loop it sits in, so after a failing package
                                         // item the remaining top-level items are still checked,
                                         // but isValid stays false.
-                                        foreach (OrderItem item in order.OrderItems.Where(x => x.ShipType == 0))
+                                        foreach (OrderItem item in order.OrderItems.Where(x => x.ShipType == ItemShipTypes.Shippable))
                                         {
                                             if (item.PackageItems != null && item.PackageItems.Count > 0)
                                             {
-                                                foreach (OrderItem packageItem in item.PackageItems.Where(x => x.ShipType == 0))
+                                                foreach (OrderItem packageItem in item.PackageItems.Where(x => x.ShipType == ItemShipTypes.Shippable))
                                                 {
                                                     if (!packageItem.HarmonizationPrice.HasValue ||
                                                         String.IsNullOrEmpty(packageItem.HarmonizationCode) ||
@@ -310,11 +310,11 @@ namespace Com.CalvaZa.RemoteShip.Plugins.WorldEase
                                             // Like the check above, this loop writes only the
                                             // items and package items with ShipType 0, whose
                                             // harmonization fields were checked.
-                                            foreach (OrderItem item in order.OrderItems.Where(x => x.ShipType == 0))
+                                            foreach (OrderItem item in order.OrderItems.Where(x => x.ShipType == ItemShipTypes.Shippable))
                                             {
                                                 if (item.PackageItems != null && item.PackageItems.Count > 0)
                                                 {
-                                                    foreach (OrderItem packageItem in item.PackageItems.Where(x => x.ShipType == 0))
+                                                    foreach (OrderItem packageItem in item.PackageItems.Where(x => x.ShipType == ItemShipTypes.Shippable))
                                                     {
                                                         // accountNumber is always passed as null here, so
                                                         // the Shipper_Number column of every invoice row is
