@@ -368,14 +368,14 @@ namespace Com.CalvaZa.RemoteShip.Plugins.Gout
         {
             // Uses 2.2 as an approximate factor, so a round trip through both conversions may
             // differ by rounding to two places.
-            decimal c = 2.2M;
-            return Math.Round(pounds / c, 2);
+            decimal poundsPerKilo = 2.2M;
+            return Math.Round(pounds / poundsPerKilo, 2);
         }
 
         decimal KilosToPounds(decimal kilos)
         {
-            decimal c = 2.2M;
-            return Math.Round(kilos * c, 2);
+            decimal poundsPerKilo = 2.2M;
+            return Math.Round(kilos * poundsPerKilo, 2);
         }
 
         /// <summary>
